@@ -23,13 +23,13 @@ namespace dotPicDraw
         private void DrawPictureBox_MouseDown(System.Object sender, System.Windows.Forms.MouseEventArgs e)
         {
             // After undo steps, the first new stroke throws away the redo history. It disposes
-            // every saved image from drawCount down to undoCount, then makes undoCount the new
-            // drawCount.
+            // every saved image from drawCount down to the one after undoCount, keeping the image
+            // the sheet shows, then makes undoCount the new drawCount.
             if (unreDo)
             {
                 int i = drawCount;
 
-                while (i >= undoCount)
+                while (i > undoCount)
                 {
                     // Only slots 1 to 10 are treated as valid undo images. An index outside that
                     // range clears the redo flag and ends the whole click before anything is
@@ -41,7 +41,8 @@ namespace dotPicDraw
                     }
                     try
                     {
-                        undoImage[i].Dispose();
+                        // A step saved twice without a change holds the kept image itself.
+                        if (undoImage[i] != undoImage[undoCount]) undoImage[i].Dispose();
                     }
                     catch
                     {

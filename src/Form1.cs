@@ -49,6 +49,9 @@ namespace dotPicDraw
             dotPicDraw.Properties.Resources.old2025_09_18_18_28_04,
             dotPicDraw.Properties.Resources.old2025_09_18_18_28_04,
             dotPicDraw.Properties.Resources.old2025_09_18_18_28_04,
+            dotPicDraw.Properties.Resources.old2025_09_18_18_28_04,
+            dotPicDraw.Properties.Resources.old2025_09_18_18_28_04,
+            dotPicDraw.Properties.Resources.old2025_09_18_18_28_04,
             dotPicDraw.Properties.Resources.old2025_09_18_18_28_04
         };
 
