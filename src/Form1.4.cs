@@ -214,8 +214,9 @@ namespace dotPicDraw
                         int bottom = top + workSize_Height;
 
                         // A transparent start pixel ends the click here, since nothing would
-                        // change.
-                        if (imageColor == selectColor) { return; };
+                        // change. Only alpha is compared: the pixel read back is 0,0,0,0, while
+                        // Color.Transparent is 0,255,255,255.
+                        if (imageColor.A == selectColor.A) { return; };
 
                         System.Collections.Generic.Stack<Point> candidateNewPixelPositions;
                         Point currentPixelPosition;
