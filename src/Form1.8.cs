@@ -561,8 +561,9 @@ namespace dotPicDraw
 			// 出力先のBitmapを作成
 			Bitmap dest = new Bitmap(img.Width, img.Height);
 			// 解像度がImageと違うと縮小するので
-			// 同じ解像度にする
-			dest.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+			// 同じ解像度にする（解像度を持たない画像はそのまま）
+			if (img.HorizontalResolution > 0 && img.VerticalResolution > 0)
+				dest.SetResolution(img.HorizontalResolution, img.VerticalResolution);
 			// Graphicsの作成
 			using (Graphics g = Graphics.FromImage(dest))
 			{
