@@ -95,15 +95,15 @@ namespace dotPicDraw
                     drawPictureBox.Image = drawBMP;
                     drawGra.Dispose();
                     dotBit.Dispose();
-                    // drawBMP is reused for a second bitmap. The first stays as
-                    // drawPictureBox.Image.
-                    drawBMP = new Bitmap(selectPictureBox.Image);
+                    // The sheet copy goes into selectBMP, which the last line of this handler
+                    // shows; drawBMP stays as drawPictureBox.Image.
+                    selectBMP = new Bitmap(selectPictureBox.Image);
                     // The work area is tile (cursorPositionX, cursorPositionY), counted from 1, in
                     // an image of workSize_Width by workSize_Height tiles. For tile column 3,
                     // width 16 and dotX 5, x = 2 * 16 + 5 = 37. The same offset appears in every
                     // branch below.
-                    drawBMP.SetPixel((cursorPositionX - 1) * workSize_Width + dotX, (cursorPositionY - 1) * workSize_Height + dotY, fColor);
-                    selectPictureBox.Image = drawBMP;
+                    selectBMP.SetPixel((cursorPositionX - 1) * workSize_Width + dotX, (cursorPositionY - 1) * workSize_Height + dotY, fColor);
+                    selectPictureBox.Image = selectBMP;
 
                 }
             }
@@ -128,9 +128,9 @@ namespace dotPicDraw
                     drawPictureBox.Image = drawBMP;
                     drawGra.Dispose();
                     dotBit.Dispose();
-                    drawBMP = new Bitmap(selectPictureBox.Image);
-                    drawBMP.SetPixel((cursorPositionX - 1) * workSize_Width + dotX, (cursorPositionY - 1) * workSize_Height + dotY, bColor);
-                    selectPictureBox.Image = drawBMP;
+                    selectBMP = new Bitmap(selectPictureBox.Image);
+                    selectBMP.SetPixel((cursorPositionX - 1) * workSize_Width + dotX, (cursorPositionY - 1) * workSize_Height + dotY, bColor);
+                    selectPictureBox.Image = selectBMP;
                 }
             }
             if (polygon == true && stalkerCheck.Checked == true)
