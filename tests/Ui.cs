@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -12,16 +13,17 @@ namespace dotPicDraw.Tests
 {
     /// <summary>
     /// Runs every test body on one long-lived UI thread and drives the real Form1 through its
-    /// controls: private fields are reached by reflection, events are raised through the controls.
+    /// controls: private fields are reached by reflection, events are raised through the controls,
+    /// and modal dialogs are answered from a Windows Forms timer while they are shown.
     /// </summary>
     public static class Ui
     {
-        static readonly Thread thread;
+        const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         static readonly Queue<Action> work = new Queue<Action>();
 
         static Ui()
         {
-            thread = new Thread(() =>
+            var thread = new Thread(() =>
             {
                 while (true)
                 {
@@ -39,7 +41,7 @@ namespace dotPicDraw.Tests
             thread.Start();
         }
 
-        /// <summary>Runs body with a new, shown Form1 and closes it afterwards.</summary>
+        /// <summary>Runs body with a new, shown Form1 (made as Program makes it) and closes it afterwards.</summary>
         public static void Run(Action<Form1> body)
         {
             Exception error = null;
@@ -65,8 +67,8 @@ namespace dotPicDraw.Tests
                 });
                 Monitor.Pulse(work);
             }
-            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI thread did not finish");
-            if (error != null) throw new Exception("on the UI thread: " + error.Message, error);
+            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("the UI thread did not finish");
+            if (error != null) throw new Exception("on the UI thread: " + error, error);
         }
 
         static void Close(Form1 form)
@@ -80,19 +82,125 @@ namespace dotPicDraw.Tests
 
         public static T Get<T>(object o, string name)
         {
-            var f = o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            return (T)f.GetValue(o);
+            for (var t = o.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(name, All);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
         }
 
-        public static void Set(object o, string name, object value)
-        {
-            o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(o, value);
-        }
+        public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
 
+        /// <summary>Raises a control's event through its protected On… method, as the control does for a user.</summary>
         public static void Raise(Control c, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() == typeof(EventArgs) ? typeof(EventArgs) : e.GetType() }, null)
-                ?.Invoke(c, new object[] { e });
+            var m = c.GetType().GetMethods(All).First(x => x.Name == method && x.GetParameters().Length == 1 &&
+                x.GetParameters()[0].ParameterType.IsInstanceOfType(e));
+            m.Invoke(c, new object[] { e });
+        }
+
+        /// <summary>A click with the mouse: buttons and radio buttons through PerformClick, others through OnClick.</summary>
+        public static void Click(object o)
+        {
+            switch (o)
+            {
+                case ToolStripItem item: item.PerformClick(); break;
+                case IButtonControl b: b.PerformClick(); break;
+                case Control c: Raise(c, "OnClick", EventArgs.Empty); break;
+            }
+            Application.DoEvents();
+        }
+
+        public static void Click(Form1 f, string field) => Click(Get<object>(f, field));
+
+        /// <summary>Selects the tab page that holds a tool, as a user does before using it.</summary>
+        public static void Tab(Form1 f, string page)
+        {
+            var p = Get<TabPage>(f, page);
+            ((TabControl)p.Parent).SelectedTab = p;
+            Application.DoEvents();
+        }
+
+        /// <summary>Mouse press on the magnified grid over tile dot (x, y).</summary>
+        public static void Press(Form1 f, int x, int y, MouseButtons button = MouseButtons.Left)
+        {
+            var grid = Get<PictureBox>(f, "drawPictureBox");
+            int cell = grid.Width / Get<int>(f, "workSize_Width");
+            Raise(grid, "OnMouseDown", new MouseEventArgs(button, 1, x * cell + cell / 2, y * cell + cell / 2, 0));
+        }
+
+        /// <summary>Pointer move over the magnified grid to tile dot (x, y).</summary>
+        public static void Move(Form1 f, int x, int y, MouseButtons button = MouseButtons.None)
+        {
+            var grid = Get<PictureBox>(f, "drawPictureBox");
+            int cell = grid.Width / Get<int>(f, "workSize_Width");
+            Raise(grid, "OnMouseMove", new MouseEventArgs(button, 0, x * cell + cell / 2, y * cell + cell / 2, 0));
+        }
+
+        /// <summary>A copy of the whole sheet as it is shown.</summary>
+        public static Bitmap Sheet(Form1 f) => new Bitmap(Get<PictureBox>(f, "selectPictureBox").Image);
+
+        public static int Argb(Form1 f, int x, int y)
+        {
+            using (var b = Sheet(f)) return b.GetPixel(x, y).ToArgb();
+        }
+
+        /// <summary>Sets the fore colour through the RGB numerics.</summary>
+        public static void Fore(Form1 f, Color c)
+        {
+            Get<NumericUpDown>(f, "redNumericUpDown").Value = c.R;
+            Get<NumericUpDown>(f, "greenNumericUpDown").Value = c.G;
+            Get<NumericUpDown>(f, "blueNumericUpDown").Value = c.B;
+        }
+
+        /// <summary>
+        /// Answers the next modal window that match picks out, from a timer, while the code under
+        /// test waits in ShowDialog.
+        /// </summary>
+        public static void WhenShown(Func<Form, bool> match, Action<Form> answer)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (form.Visible && !(form is Form1) && match(form))
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer(form);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>Answers the next message box with the given result.</summary>
+        public static void AnswerMessage(DialogResult result) =>
+            WhenShown(m => m.GetType().Name == "MessageBoxForm", m => m.DialogResult = result);
+
+        /// <summary>Types a file name into the file dialog behind field and presses its Open/Save button.</summary>
+        public static void AnswerFile(Form1 f, string field, string path)
+        {
+            WhenShown(m => m.GetType().Name == "DialogForm", m =>
+            {
+                var dialog = Get<FileDialog>(f, field);
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+            });
+        }
+
+        /// <summary>Chooses a colour in the colour dialog and presses OK.</summary>
+        public static void AnswerColour(Form1 f, Color colour)
+        {
+            WhenShown(m => m.GetType().Name == "DialogForm", m =>
+            {
+                var dialog = Get<ColorDialog>(f, "colorDialog");
+                Get<Panel>(dialog, "selectedColorPanel").BackColor = colour;
+                Get<Button>(dialog, "okButton").PerformClick();
+            });
         }
     }
 }
