@@ -116,15 +116,16 @@ namespace dotPicDraw
 				else
 				{
 					// Later frames skip their own 6-byte header and 7-byte screen descriptor,
-					// since only the first frame's copy is written.
+					// since only the first frame's copy is written. The size of their own global
+					// colour table is kept, as an encoder may size it to each frame's colours.
+					sizeOfColorTable = ms.GetBuffer()[10] & 0x07;
 					ms.Position += 13;
 				}
 
 				byte[] colorTable = null;
 				if(hasColorTable)
 				{
-					// Three bytes per entry, so N = 7 reads 256 * 3 = 768 bytes. The size taken
-					// from the first frame is used for every frame.
+					// Three bytes per entry, so N = 7 reads 256 * 3 = 768 bytes.
 					colorTable = ReadBytes(ms, (int)(Math.Pow(2, (sizeOfColorTable + 1)) * 3));
 				}
 
@@ -136,7 +137,9 @@ namespace dotPicDraw
 					ms.Position += 8;
 				}
 				byte[] imageDatas = ReadBytes(ms, 10);
-				if(!hasColorTable)
+				// A frame that also carries a local colour table (as libgdiplus writes) keeps
+				// that table in place of the global one.
+				if(!hasColorTable || (imageDatas[9] & 0x80) != 0)
 				{
 					// A frame with neither a global nor a local colour table cannot be rebuilt, so
 					// the export stops here.
