@@ -12,71 +12,53 @@ using Xunit;
 namespace dotPicDraw.Tests
 {
     /// <summary>
-    /// Runs every test body on one long-lived UI thread and drives the real Form1 through its
+    /// Runs each test body on a UI thread of its own and drives the real Form1 through its
     /// controls: private fields are reached by reflection, events are raised through the controls,
-    /// and modal dialogs are answered from a Windows Forms timer while they are shown.
+    /// and modal dialogs are answered from a Windows Forms timer while they are shown. A thread of
+    /// its own per test matters: Form1_Load's named mutex stays owned by the thread that showed a
+    /// window until that thread ends, and Application.Exit leaves a quit message on its thread.
     /// </summary>
     public static class Ui
     {
         const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-        static readonly Queue<Action> work = new Queue<Action>();
-
-        static Ui()
-        {
-            var thread = new Thread(() =>
-            {
-                while (true)
-                {
-                    Action a;
-                    lock (work)
-                    {
-                        while (work.Count == 0) Monitor.Wait(work);
-                        a = work.Dequeue();
-                    }
-                    a();
-                }
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-        }
+        [ThreadStatic] static List<System.Windows.Forms.Timer> answers;
 
         /// <summary>Runs body with a new, shown Form1 (made as Program makes it) and closes it afterwards.</summary>
         public static void Run(Action<Form1> body)
         {
             Exception error = null;
-            var done = new ManualResetEventSlim();
-            lock (work)
+            var thread = new Thread(() =>
             {
-                work.Enqueue(() =>
+                Form1 form = null;
+                try
                 {
-                    Form1 form = null;
-                    try
-                    {
-                        form = new Form1();
-                        form.Show();
-                        Application.DoEvents();
-                        body(form);
-                    }
-                    catch (Exception e) { error = e; }
-                    finally
-                    {
-                        try { Close(form); } catch (Exception e) { error = error ?? e; }
-                        done.Set();
-                    }
-                });
-                Monitor.Pulse(work);
-            }
-            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("the UI thread did not finish");
+                    form = new Form1();
+                    form.Show();
+                    Application.DoEvents();
+                    body(form);
+                }
+                catch (Exception e) { error = e; }
+                finally
+                {
+                    try { Close(form); } catch (Exception e) { error = error ?? e; }
+                    foreach (var t in answers ?? new List<System.Windows.Forms.Timer>()) t.Dispose();
+                }
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            if (!thread.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("the UI thread did not finish");
             if (error != null) throw new Exception("on the UI thread: " + error, error);
         }
 
         static void Close(Form1 form)
         {
-            if (form == null || form.IsDisposed) return;
-            Set(form, "donotSave", false);
-            form.Close();
-            form.Dispose();
+            if (form != null && !form.IsDisposed)
+            {
+                Set(form, "donotSave", false);
+                form.Close();
+                form.Dispose();
+            }
             Application.DoEvents();
         }
 
@@ -160,7 +142,7 @@ namespace dotPicDraw.Tests
         /// </summary>
         public static void WhenShown(Func<Form, bool> match, Action<Form> answer)
         {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            var timer = Answer();
             timer.Tick += (s, e) =>
             {
                 foreach (var form in Application.OpenForms.Cast<Form>().ToArray())
@@ -177,19 +159,50 @@ namespace dotPicDraw.Tests
             timer.Start();
         }
 
+        /// <summary>A timer that answers dialogs; whatever is left of them ends with the test.</summary>
+        static System.Windows.Forms.Timer Answer()
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            (answers = answers ?? new List<System.Windows.Forms.Timer>()).Add(timer);
+            return timer;
+        }
+
         /// <summary>Answers the next message box with the given result.</summary>
         public static void AnswerMessage(DialogResult result) =>
             WhenShown(m => m.GetType().Name == "MessageBoxForm", m => m.DialogResult = result);
 
-        /// <summary>Types a file name into the file dialog behind field and presses its Open/Save button.</summary>
+        /// <summary>
+        /// Types a file name into the file dialog behind field and presses its Open/Save button,
+        /// until the dialog has closed. Mono's file dialog may report a start folder that does not
+        /// exist (a new dialog starts on the desktop, which a CI home lacks); that notice is
+        /// dismissed on the way.
+        /// </summary>
         public static void AnswerFile(Form1 f, string field, string path)
         {
-            WhenShown(m => m.GetType().Name == "DialogForm", m =>
+            var timer = Answer();
+            bool answered = false;
+            timer.Tick += (s, e) =>
             {
                 var dialog = Get<FileDialog>(f, field);
-                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                Get<Button>(dialog, "openSaveButton").PerformClick();
-            });
+                var form = Get<Form>(dialog, "form");
+                var notice = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm");
+                if (answered && !form.Visible)
+                {
+                    timer.Stop();
+                }
+                else if (notice != null)
+                {
+                    notice.DialogResult = DialogResult.OK;
+                }
+                else if (form.Visible)
+                {
+                    var button = Get<Button>(dialog, "openSaveButton");
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                    button.BeginInvoke((Action)button.PerformClick);
+                    answered = true;
+                }
+            };
+            timer.Start();
         }
 
         /// <summary>Chooses a colour in the colour dialog and presses OK.</summary>

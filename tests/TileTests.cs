@@ -1,0 +1,57 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+using static dotPicDraw.Tests.Ui;
+
+namespace dotPicDraw.Tests
+{
+    public class TileTests
+    {
+        static int Red => Color.Red.ToArgb();
+
+        [Fact]
+        public void ClickingTheSheetPicksTheTileAndTheArrowsScrollIt()
+        {
+            Run(f =>
+            {
+                Fore(f, Color.Red);
+                Raise(Get<PictureBox>(f, "selectPictureBox"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 40, 20, 0));
+                Press(f, 1, 1);
+                Assert.Equal(Red, Argb(f, 33, 17));
+
+                Click(f, "rightButton");
+                Assert.Equal(Red, Argb(f, 34, 17));
+                Click(f, "upButton");
+                Click(f, "upButton");
+                Assert.Equal(Red, Argb(f, 34, 31));
+                Click(f, "downButton");
+                Click(f, "leftButton");
+                Assert.Equal(Red, Argb(f, 33, 16));
+                Assert.Equal(0, Argb(f, 34, 31));
+            });
+        }
+
+        [Fact]
+        public void TileSizeFromTheComboAndTheNumerics()
+        {
+            Run(f =>
+            {
+                Get<ToolStripComboBox>(f, "toolStripComboBox1").SelectedIndex = 2;
+                Assert.Equal("32×32", Get<Label>(f, "sizeLabel").Text);
+                Assert.Equal(32, Get<NumericUpDown>(f, "xNumericUpDown").Value);
+                Fore(f, Color.Red);
+                Press(f, 31, 31);
+                Assert.Equal(Red, Argb(f, 31, 31));
+
+                var x = Get<NumericUpDown>(f, "xNumericUpDown");
+                x.DownButton();
+                Assert.Equal("24×32", Get<Label>(f, "sizeLabel").Text);
+                Click(f, "xSmallCheckBox");
+                x.DownButton();
+                Assert.Equal("23×32", Get<Label>(f, "sizeLabel").Text);
+                Get<NumericUpDown>(f, "yNumericUpDown").Value = 15;
+                Assert.Equal("23×15", Get<Label>(f, "sizeLabel").Text);
+            });
+        }
+    }
+}
