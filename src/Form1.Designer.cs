@@ -2171,7 +2171,7 @@ namespace dotPicDraw
             this.turnNumericUpDown.Name = "turnNumericUpDown";
             this.turnNumericUpDown.Size = new System.Drawing.Size(56, 19);
             this.turnNumericUpDown.TabIndex = 4;
-            this.turnNumericUpDown.Value = new decimal(new int[] { 3, 0, 0, 0});
+            this.turnNumericUpDown.Value = new decimal(new int[] { 2, 0, 0, 0});
             // 
             // label45
             // 
@@ -2189,7 +2189,6 @@ namespace dotPicDraw
             this.inRNumericUpDown.Name = "inRNumericUpDown";
             this.inRNumericUpDown.Size = new System.Drawing.Size(56, 19);
             this.inRNumericUpDown.TabIndex = 6;
-            this.inRNumericUpDown.Value = new decimal(new int[] { 2, 0, 0, 0});
             // 
             // label46
             // 
@@ -2205,7 +2204,6 @@ namespace dotPicDraw
             this.pitchTrackBar.Name = "pitchTrackBar";
             this.pitchTrackBar.Size = new System.Drawing.Size(136, 45);
             this.pitchTrackBar.TabIndex = 8;
-            this.pitchTrackBar.Value = 2;
             // 
             // label48
             // 
@@ -2242,7 +2240,7 @@ namespace dotPicDraw
             this.sizeNumericUpDown.Name = "sizeNumericUpDown";
             this.sizeNumericUpDown.Size = new System.Drawing.Size(56, 19);
             this.sizeNumericUpDown.TabIndex = 12;
-            this.sizeNumericUpDown.Value = new decimal(new int[] { 32, 0, 0, 0});
+            this.sizeNumericUpDown.Value = new decimal(new int[] { 16, 0, 0, 0});
             // 
             // incrementCheckBox
             // 
@@ -2429,7 +2427,7 @@ namespace dotPicDraw
             this.diameterNumericUpDown.Name = "diameterNumericUpDown";
             this.diameterNumericUpDown.Size = new System.Drawing.Size(56, 19);
             this.diameterNumericUpDown.TabIndex = 5;
-            this.diameterNumericUpDown.Value = new decimal(new int[] { 10, 0, 0, 0});
+            this.diameterNumericUpDown.Value = new decimal(new int[] { 5, 0, 0, 0});
             // 
             // label52
             // 
@@ -2446,7 +2444,7 @@ namespace dotPicDraw
             this.heightPNumericUpDown.Name = "heightPNumericUpDown";
             this.heightPNumericUpDown.Size = new System.Drawing.Size(56, 19);
             this.heightPNumericUpDown.TabIndex = 7;
-            this.heightPNumericUpDown.Value = new decimal(new int[] { 12, 0, 0, 0});
+            this.heightPNumericUpDown.Value = new decimal(new int[] { 6, 0, 0, 0});
             // 
             // label55
             // 
@@ -2498,7 +2496,7 @@ namespace dotPicDraw
             this.sizePNumericUpDown.Name = "sizePNumericUpDown";
             this.sizePNumericUpDown.Size = new System.Drawing.Size(56, 19);
             this.sizePNumericUpDown.TabIndex = 13;
-            this.sizePNumericUpDown.Value = new decimal(new int[] { 32, 0, 0, 0});
+            this.sizePNumericUpDown.Value = new decimal(new int[] { 16, 0, 0, 0});
             // 
             // smallSizeCheckBox
             // 

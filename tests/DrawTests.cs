@@ -8,19 +8,15 @@ namespace dotPicDraw.Tests
 {
     public class DrawTests
     {
-        static readonly int Clear = Color.Transparent.ToArgb() & 0;
-
         static int Painted(Form1 f, int left = 0, int top = 0, int size = 16)
         {
-            using (var b = Sheet(f))
-            {
-                int n = 0;
-                for (int x = left; x < left + size; x++)
-                    for (int y = top; y < top + size; y++)
-                        if (b.GetPixel(x, y).A != 0) n++;
-                return n;
-            }
+            using (var b = Sheet(f)) return Count(b, new Rectangle(left, top, size, size));
         }
+
+        static int Count(Bitmap b) => Count(b, new Rectangle(Point.Empty, b.Size));
+
+        static int Count(Bitmap b, Rectangle r) =>
+            Enumerable.Range(r.Left, r.Width).Sum(x => Enumerable.Range(r.Top, r.Height).Count(y => b.GetPixel(x, y).A != 0));
 
         [Fact]
         public void DotsPaintForeAndBackColoursAndTheMiddleButtonPicks()
@@ -162,7 +158,7 @@ namespace dotPicDraw.Tests
         }
 
         [Fact]
-        public void FloodFillStaysInsideTheTileAndClipOutClearsConnectedDots()
+        public void FloodFillStaysInsideTheTile()
         {
             Run(f =>
             {
@@ -171,28 +167,32 @@ namespace dotPicDraw.Tests
                 Press(f, 3, 3);
                 Assert.Equal(256, Painted(f));
                 Assert.Equal(0, Argb(f, 16, 0));
-
-                Click(f, "dotRadioButton");
-                Fore(f, Color.Blue);
-                Press(f, 1, 1);
-                Click(f, "clipButton");
-                Press(f, 8, 8);
-                Assert.Equal(1, Painted(f));
-                Assert.Equal(Color.Blue.ToArgb(), Argb(f, 1, 1));
             });
         }
 
         [Fact]
-        public void ClipOutOnATransparentCellLeavesTheSheetAsItWas()
+        public void ClipOutClearsTheConnectedDotsOfOneColourAndStopsAtOnceOnAnEmptyCell()
         {
             Run(f =>
             {
                 Fore(f, Color.Red);
                 Press(f, 1, 1);
+                Press(f, 2, 1);
+                Press(f, 5, 5);
+                Fore(f, Color.Blue);
+                Press(f, 3, 1);
                 Click(f, "clipButton");
+
+                var clock = System.Diagnostics.Stopwatch.StartNew();
                 Press(f, 9, 9);
-                Assert.Equal(1, Painted(f));
-                Assert.Equal(Color.Red.ToArgb(), Argb(f, 1, 1));
+                Assert.True(clock.ElapsedMilliseconds < 5000);
+                Assert.Equal(4, Painted(f));
+
+                Press(f, 1, 1);
+                Assert.Equal(0, Argb(f, 1, 1));
+                Assert.Equal(0, Argb(f, 2, 1));
+                Assert.Equal(Color.Red.ToArgb(), Argb(f, 5, 5));
+                Assert.Equal(Color.Blue.ToArgb(), Argb(f, 3, 1));
             });
         }
 
@@ -284,15 +284,6 @@ namespace dotPicDraw.Tests
                 Click(f, "cornRadioButton");
                 Assert.NotEqual(0, Count((Bitmap)Get<PictureBox>(f, "polygonPictureBox").BackgroundImage));
             });
-        }
-
-        static int Count(Bitmap b)
-        {
-            int n = 0;
-            for (int x = 0; x < b.Width; x++)
-                for (int y = 0; y < b.Height; y++)
-                    if (b.GetPixel(x, y).A != 0) n++;
-            return n;
         }
     }
 }
