@@ -105,19 +105,17 @@ namespace dotPicDraw.Tests
         }
 
         /// <summary>Mouse press on the magnified grid over tile dot (x, y).</summary>
-        public static void Press(Form1 f, int x, int y, MouseButtons button = MouseButtons.Left)
-        {
-            var grid = Get<PictureBox>(f, "drawPictureBox");
-            int cell = grid.Width / Get<int>(f, "workSize_Width");
-            Raise(grid, "OnMouseDown", new MouseEventArgs(button, 1, x * cell + cell / 2, y * cell + cell / 2, 0));
-        }
+        public static void Press(Form1 f, int x, int y, MouseButtons button = MouseButtons.Left) =>
+            Raise(Get<PictureBox>(f, "drawPictureBox"), "OnMouseDown", Over(f, x, y, button, 1));
 
         /// <summary>Pointer move over the magnified grid to tile dot (x, y).</summary>
-        public static void Move(Form1 f, int x, int y, MouseButtons button = MouseButtons.None)
+        public static void Move(Form1 f, int x, int y, MouseButtons button = MouseButtons.None) =>
+            Raise(Get<PictureBox>(f, "drawPictureBox"), "OnMouseMove", Over(f, x, y, button, 0));
+
+        static MouseEventArgs Over(Form1 f, int x, int y, MouseButtons button, int clicks)
         {
-            var grid = Get<PictureBox>(f, "drawPictureBox");
-            int cell = grid.Width / Get<int>(f, "workSize_Width");
-            Raise(grid, "OnMouseMove", new MouseEventArgs(button, 0, x * cell + cell / 2, y * cell + cell / 2, 0));
+            int cell = Get<PictureBox>(f, "drawPictureBox").Width / Get<int>(f, "workSize_Width");
+            return new MouseEventArgs(button, clicks, x * cell + cell / 2, y * cell + cell / 2, 0);
         }
 
         /// <summary>A copy of the whole sheet as it is shown.</summary>
