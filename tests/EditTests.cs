@@ -7,8 +7,6 @@ namespace dotPicDraw.Tests
 {
     public class EditTests
     {
-        static int Red => Color.Red.ToArgb();
-
         [Fact]
         public void TwelveDotsThenTenUndosAndTenRedos()
         {
@@ -134,10 +132,10 @@ namespace dotPicDraw.Tests
                 Fore(f, Color.Red);
                 Press(f, 3, 4);
                 Click(f, "コピーToolStripMenuItem");
-                Raise(Get<PictureBox>(f, "selectPictureBox"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 20, 5, 0));
+                PickTile(f, 20, 5);
                 Click(f, "貼付けToolStripMenuItem");
                 Assert.Equal(Red, Argb(f, 16 + 3, 4));
-                Raise(Get<PictureBox>(f, "selectPictureBox"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 20, 0));
+                PickTile(f, 5, 20);
                 Click(f, "pasteToolStripMenuItem");
                 Assert.Equal(Red, Argb(f, 3, 16 + 4));
             });

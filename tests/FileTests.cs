@@ -14,8 +14,6 @@ namespace dotPicDraw.Tests
     {
         // One folder kept between runs: Mono's file dialog starts in the last folder it used.
         readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dotPicDraw-tests")).FullName;
-        static int Red => Color.Red.ToArgb();
-
         /// <summary>
         /// A file name the dialogs' filters hide: Mono's file dialog makes thumbnails of the
         /// images in its folder on a thread that can deadlock with its Save/Open button.
@@ -65,7 +63,7 @@ namespace dotPicDraw.Tests
                 AnswerFile(f, "openFileDialog", all);
                 Click(f, "開くToolStripMenuItem");
                 Assert.Equal(Red, Argb(f, 2, 3));
-                Raise(Get<PictureBox>(f, "selectPictureBox"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 200, 5, 0));
+                PickTile(f, 200, 5);
                 AnswerFile(f, "openFileDialog", part);
                 Click(f, "画像挿入ToolStripMenuItem");
                 Assert.Equal(Red, Argb(f, 128 + 2, 3));
@@ -106,11 +104,10 @@ namespace dotPicDraw.Tests
             string gif = NewFile("anime.gif");
             Run(f =>
             {
-                var sheet = Get<PictureBox>(f, "selectPictureBox");
                 Fore(f, Color.Red);
                 for (int t = 0; t < 3; t++)
                 {
-                    Raise(sheet, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, t * 16 + 1, 1, 0));
+                    PickTile(f, t * 16 + 1, 1);
                     Press(f, t, t);
                 }
                 Get<NumericUpDown>(f, "animePiceCount").Value = 3;

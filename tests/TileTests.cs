@@ -7,15 +7,13 @@ namespace dotPicDraw.Tests
 {
     public class TileTests
     {
-        static int Red => Color.Red.ToArgb();
-
         [Fact]
         public void ClickingTheSheetPicksTheTileAndTheArrowsScrollIt()
         {
             Run(f =>
             {
                 Fore(f, Color.Red);
-                Raise(Get<PictureBox>(f, "selectPictureBox"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 40, 20, 0));
+                PickTile(f, 40, 20);
                 Press(f, 1, 1);
                 Assert.Equal(Red, Argb(f, 33, 17));
 

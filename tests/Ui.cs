@@ -118,8 +118,14 @@ namespace dotPicDraw.Tests
             return new MouseEventArgs(button, clicks, x * cell + cell / 2, y * cell + cell / 2, 0);
         }
 
+        /// <summary>Mouse press on the sheet at pixel (x, y), which picks the tile there.</summary>
+        public static void PickTile(Form1 f, int x, int y) =>
+            Raise(Get<PictureBox>(f, "selectPictureBox"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+
         /// <summary>A copy of the whole sheet as it is shown.</summary>
         public static Bitmap Sheet(Form1 f) => new Bitmap(Get<PictureBox>(f, "selectPictureBox").Image);
+
+        public static int Red => Color.Red.ToArgb();
 
         public static int Argb(Form1 f, int x, int y)
         {
