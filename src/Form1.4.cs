@@ -344,31 +344,25 @@ namespace dotPicDraw
 
                         drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x, ((cursorPositionY - 1) * workSize_Height) + y, dotColor);
                         selectPictureBox.Image = drawBMP;
-                        // Thick mode sets the full 3 by 3 block around the dot on the sheet, first
-                        // clearing it and then colouring it.
+                        // Thick mode sets the 3 by 3 block around the dot on the sheet, first
+                        // clearing each pixel and then colouring it; pixels outside the sheet are skipped.
                         if (thick == true)
                         {
 
                             #region 太い
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x - 1, ((cursorPositionY - 1) * workSize_Height) + y, Color.Transparent);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x + 1, ((cursorPositionY - 1) * workSize_Height) + y, Color.Transparent);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x, ((cursorPositionY - 1) * workSize_Height) + y - 1, Color.Transparent);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x, ((cursorPositionY - 1) * workSize_Height) + y + 1, Color.Transparent);
-
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x - 1, ((cursorPositionY - 1) * workSize_Height) + y - 1, Color.Transparent);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x + 1, ((cursorPositionY - 1) * workSize_Height) + y + 1, Color.Transparent);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x - 1, ((cursorPositionY - 1) * workSize_Height) + y + 1, Color.Transparent);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x + 1, ((cursorPositionY - 1) * workSize_Height) + y - 1, Color.Transparent);
-                            selectPictureBox.Image = drawBMP;
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x - 1, ((cursorPositionY - 1) * workSize_Height) + y, dotColor);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x + 1, ((cursorPositionY - 1) * workSize_Height) + y, dotColor);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x, ((cursorPositionY - 1) * workSize_Height) + y - 1, dotColor);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x, ((cursorPositionY - 1) * workSize_Height) + y + 1, dotColor);
-
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x - 1, ((cursorPositionY - 1) * workSize_Height) + y - 1, dotColor);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x + 1, ((cursorPositionY - 1) * workSize_Height) + y + 1, dotColor);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x - 1, ((cursorPositionY - 1) * workSize_Height) + y + 1, dotColor);
-                            drawBMP.SetPixel(((cursorPositionX - 1) * workSize_Width) + x + 1, ((cursorPositionY - 1) * workSize_Height) + y - 1, dotColor);
+                            for (int dy = -1; dy <= 1; dy += 1)
+                            {
+                                for (int dx = -1; dx <= 1; dx += 1)
+                                {
+                                    int px = ((cursorPositionX - 1) * workSize_Width) + x + dx;
+                                    int py = ((cursorPositionY - 1) * workSize_Height) + y + dy;
+                                    if (px >= 0 && py >= 0 && px < drawBMP.Width && py < drawBMP.Height)
+                                    {
+                                        drawBMP.SetPixel(px, py, Color.Transparent);
+                                        drawBMP.SetPixel(px, py, dotColor);
+                                    }
+                                }
+                            }
                             selectPictureBox.Image = drawBMP;
                             #endregion
                         }

@@ -44,6 +44,26 @@ namespace dotPicDraw.Tests
         }
 
         [Fact]
+        public void ThickDotsOnTheSheetsEdgeKeepToTheSheet()
+        {
+            Run(f =>
+            {
+                Click(f, "新規ToolStripMenuItem");
+                Fore(f, Color.Red);
+                Click(f, "switchPictureBox");
+                Press(f, 0, 0);
+                PickTile(f, 255, 255);
+                Press(f, 15, 15);
+                foreach (int at in new[] { 0, 1, 254, 255 })
+                {
+                    Assert.Equal(Red, Argb(f, at, at < 2 ? 0 : 254));
+                    Assert.Equal(Red, Argb(f, at, at < 2 ? 1 : 255));
+                }
+                Assert.Equal(8, Painted(f, 0, 0, 256));
+            });
+        }
+
+        [Fact]
         public void ShapesTakeTwoClicksAndARightClickCancels()
         {
             Run(f =>
