@@ -919,9 +919,19 @@ namespace dotPicDraw
                                 }
 
 
+                                if (((cursorPositionX - 1) * workSize_Width) + x < diagramStartPoint.X)
+                                {
+                                    drawLeft = ((cursorPositionX - 1) * workSize_Width) + x;
+                                }
+
+                                if (((cursorPositionY - 1) * workSize_Height) + y < diagramStartPoint.Y)
+                                {
+                                    drawTop = ((cursorPositionY - 1) * workSize_Height) + y;
+                                }
+
                                 // p1 is the top-left, p2 the bottom-left, p3 the top-right and p4
                                 // the bottom-right corner of the box. These are measured from the
-                                // first click's point.
+                                // box's upper-left point, whichever click it came from.
                                 p1.X = drawLeft;
                                 p1.Y = drawTop;
                                 p2.X = p1.X;
@@ -938,16 +948,6 @@ namespace dotPicDraw
                                 gpath.AddArc(p3.X - arc * 2, p3.Y, arc * 2, arc * 2, 270, 90);
                                 gpath.AddArc(p4.X - arc * 2, p4.Y - arc * 2, arc * 2, arc * 2, 0, 90);
                                 gpath.AddArc(p2.X, p2.Y - arc * 2, arc * 2, arc * 2, 90, 90);
-
-                                if (((cursorPositionX - 1) * workSize_Width) + x < diagramStartPoint.X)
-                                {
-                                    drawLeft = ((cursorPositionX - 1) * workSize_Width) + x;
-                                }
-
-                                if (((cursorPositionY - 1) * workSize_Height) + y < diagramStartPoint.Y)
-                                {
-                                    drawTop = ((cursorPositionY - 1) * workSize_Height) + y;
-                                }
 
                                 tempBMP = new Bitmap(scrollPictureBox.Image);
                                 Graphics g = Graphics.FromImage(tempBMP);
@@ -1079,6 +1079,16 @@ namespace dotPicDraw
                                 }
 
 
+                                if (((cursorPositionX - 1) * workSize_Width) + x < diagramStartPoint.X)
+                                {
+                                    drawLeft = ((cursorPositionX - 1) * workSize_Width) + x;
+                                }
+
+                                if (((cursorPositionY - 1) * workSize_Height) + y < diagramStartPoint.Y)
+                                {
+                                    drawTop = ((cursorPositionY - 1) * workSize_Height) + y;
+                                }
+
                                 p1.X = drawLeft;
                                 p1.Y = drawTop;
 
@@ -1095,16 +1105,6 @@ namespace dotPicDraw
                                 gpath.AddArc(p3.X - arc * 2, p3.Y, arc * 2, arc * 2, 270, 90);
                                 gpath.AddArc(p4.X - arc * 2, p4.Y - arc * 2, arc * 2, arc * 2, 0, 90);
                                 gpath.AddArc(p2.X, p2.Y - arc * 2, arc * 2, arc * 2, 90, 90);
-
-                                if (((cursorPositionX - 2) * workSize_Width) + x < diagramStartPoint.X)
-                                {
-                                    drawLeft = ((cursorPositionX - 2) * workSize_Width) + x;
-                                }
-
-                                if (((cursorPositionY - 2) * workSize_Height) + y < diagramStartPoint.Y)
-                                {
-                                    drawTop = ((cursorPositionY - 2) * workSize_Height) + y;
-                                }
 
                                 if (gradetionCheckBox.Checked == true)
                                 {

@@ -13,6 +13,9 @@ namespace dotPicDraw.Tests
             using (var b = Sheet(f)) return Count(b, new Rectangle(left, top, size, size));
         }
 
+        static int[] Pixels(Bitmap b) =>
+            Enumerable.Range(0, b.Width * b.Height).Select(i => b.GetPixel(i % b.Width, i / b.Width).ToArgb()).ToArray();
+
         static int Count(Bitmap b) => Count(b, new Rectangle(Point.Empty, b.Size));
 
         static int Count(Bitmap b, Rectangle r) =>
@@ -113,6 +116,32 @@ namespace dotPicDraw.Tests
                 Press(f, 13, 14);
                 Assert.Equal(0, Argb(f, 2, 4));
                 Assert.Equal(Color.Red.ToArgb(), Argb(f, 2, 9));
+            });
+        }
+
+        [Fact]
+        public void RoundedRectanglesLandBetweenTheClicksInEitherDirection()
+        {
+            Run(f =>
+            {
+                Fore(f, Color.Red);
+                Get<NumericUpDown>(f, "roundNumericUpDown").Value = 3;
+                foreach (var tool in new[] { "sqareRadioButton", "fillSqareRadioButton" })
+                {
+                    int[][] drawn = new int[2][];
+                    for (int way = 0; way < 2; way++)
+                    {
+                        if (Get<bool>(f, "donotSave")) AnswerMessage(DialogResult.Yes);
+                        Click(f, "新規ToolStripMenuItem");
+                        Click(f, tool);
+                        Press(f, way == 0 ? 1 : 13, way == 0 ? 1 : 10);
+                        Press(f, way == 0 ? 13 : 1, way == 0 ? 10 : 1);
+                        using (var b = Sheet(f)) drawn[way] = Pixels(b);
+                        Assert.Equal(Painted(f, 0, 0, 256), Painted(f));
+                    }
+                    Assert.NotEqual(0, Painted(f));
+                    Assert.Equal(drawn[0], drawn[1]);
+                }
             });
         }
 
