@@ -567,7 +567,6 @@ namespace dotPicDraw
             UndoSet();
             Bitmap backBmp = new Bitmap(spiralPictureBox.BackgroundImage);   //新規作成
             Rectangle r = new Rectangle(0, 0, backBmp.Width, backBmp.Height);
-            ClearDotArea();
              selectBMP = new Bitmap(spiralPictureBox.BackgroundImage.Width, spiralPictureBox.BackgroundImage.Height);  //選択画像Bitmapを得る
             Graphics g = Graphics.FromImage(selectBMP);
             g.DrawImage(backBmp, new Point[] {  new Point(0, backBmp.Height), new Point(0, 0), new Point(backBmp.Width, backBmp.Height) });
@@ -582,7 +581,6 @@ namespace dotPicDraw
             UndoSet();
             Bitmap backBmp = new Bitmap(spiralPictureBox.BackgroundImage);   //新規作成
             Rectangle r = new Rectangle(0, 0, backBmp.Width, backBmp.Height);
-            ClearDotArea();
             selectBMP = new Bitmap(spiralPictureBox.BackgroundImage.Width, spiralPictureBox.BackgroundImage.Height); //選択画像Bitmapを得る
             Graphics g = Graphics.FromImage(selectBMP);
             g.DrawImage(backBmp, new Point[] { new Point(backBmp.Width, 0), new Point(backBmp.Width, backBmp.Height), new Point(0, 0) });

@@ -653,7 +653,6 @@ namespace dotPicDraw
 			UndoSet();
 			Bitmap bmp = new Bitmap(polygonPictureBox.BackgroundImage);
 			Rectangle imgrect = new Rectangle(0, 0, bmp.Width, bmp.Height);
-			ClearDotArea();
 			selectBMP = new Bitmap(polygonPictureBox.BackgroundImage.Width, polygonPictureBox.BackgroundImage.Height);
 			Graphics graphics = Graphics.FromImage(selectBMP);
 			// The three points are where the upper-left, upper-right and lower-left corners land,
@@ -671,7 +670,6 @@ namespace dotPicDraw
 			UndoSet();
 			Bitmap bmp = new Bitmap(polygonPictureBox.BackgroundImage);
 			Rectangle imgrect = new Rectangle(0, 0, bmp.Width, bmp.Height);
-			ClearDotArea();
 			selectBMP = new Bitmap(polygonPictureBox.BackgroundImage.Width, polygonPictureBox.BackgroundImage.Height);
 			Graphics graphics = Graphics.FromImage(selectBMP);
 			// The same corner mapping, arranged for a quarter turn clockwise.

@@ -334,5 +334,33 @@ namespace dotPicDraw.Tests
                 Assert.NotEqual(0, Count((Bitmap)Get<PictureBox>(f, "polygonPictureBox").BackgroundImage));
             });
         }
+
+        [Fact]
+        public void TurningAStampPreviewLeavesTheTileAlone()
+        {
+            Run(f =>
+            {
+                Fore(f, Color.Red);
+                Press(f, 2, 3);
+                Press(f, 12, 9);
+                void Turn(string page, string tool, string preview, params string[] turns)
+                {
+                    Tab(f, page);
+                    Click(f, tool);
+                    var box = Get<PictureBox>(f, preview);
+                    foreach (var turn in turns)
+                    {
+                        var before = Pixels((Bitmap)box.BackgroundImage);
+                        Click(f, turn);
+                        Assert.NotEqual(before, Pixels((Bitmap)box.BackgroundImage));
+                        Assert.Equal(Red, Argb(f, 2, 3));
+                        Assert.Equal(Red, Argb(f, 12, 9));
+                        Assert.Equal(2, Painted(f));
+                    }
+                }
+                Turn("tabPage4", "spiralRadioButton", "spiralPictureBox", "LrotateButton", "RrotateButton");
+                Turn("tabPage8", "timberRadioButton", "polygonPictureBox", "L90PButton", "R90PButton");
+            });
+        }
     }
 }
