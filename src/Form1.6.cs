@@ -120,13 +120,13 @@ namespace dotPicDraw
                 if (result == DialogResult.Yes)
                 {
                     result = allSaveFileDialog.ShowDialog();
-                    if (allSaveFileDialog.FileName != "")
+                    if (result == DialogResult.OK && allSaveFileDialog.FileName != "")
                     {
                         selectPictureBox.Image.Save(allSaveFileDialog.FileName, ImageFormat.Png);  //フィールドイメージをpngで保存
                         donotSave = false;  //保存していない為オフ
                         openFileDialog.FileName = allSaveFileDialog.FileName;
                     }
-                    else
+                    else if (result == DialogResult.OK)
                     {
                         MessageBox.Show("画像ファイル名が入力されていません。", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
@@ -899,13 +899,13 @@ namespace dotPicDraw
                 if (result == DialogResult.Yes)
                 {
                     result = allSaveFileDialog.ShowDialog();
-                    if (allSaveFileDialog.FileName != "")
+                    if (result == DialogResult.OK && allSaveFileDialog.FileName != "")
                     {
                         selectPictureBox.Image.Save(allSaveFileDialog.FileName, ImageFormat.Png);  //フィールドイメージをpngで保存
                         donotSave = false;  //保存していない為オフ
                         openFileDialog.FileName = allSaveFileDialog.FileName;
                     }
-                    else
+                    else if (result == DialogResult.OK)
                     {
                         MessageBox.Show("画像ファイル名が入力されていません。", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }

@@ -149,6 +149,26 @@ namespace dotPicDraw.Tests
         }
 
         [Fact]
+        public void QuitSaysYesThenCancelsTheSaveAndTheOpenedFileStays()
+        {
+            string opened = NewFile("opened.png");
+            using (var b = new Bitmap(256, 256)) b.Save(opened, ImageFormat.Png);
+            byte[] bytes = File.ReadAllBytes(opened);
+            Run(f =>
+            {
+                AnswerFile(f, "openFileDialog", opened);
+                Click(f, "開くToolStripMenuItem");
+                Fore(f, Color.Red);
+                Press(f, 2, 3);
+                WhenShown(m => m is Form3, m => Click(Get<Button>(m, "button1")));
+                AnswerFile(f, "allSaveFileDialog", null);
+                Click(f, "終了ToolStripMenuItem");
+                Assert.True(f.Visible);
+            });
+            Assert.Equal(bytes, File.ReadAllBytes(opened));
+        }
+
+        [Fact]
         public void ClosingTheWindowWithAnUnsavedPictureAsksAndNoSavesNothing()
         {
             Run(f =>

@@ -179,7 +179,7 @@ namespace dotPicDraw.Tests
         /// Types a file name into the file dialog behind field and presses its Open/Save button,
         /// until the dialog has closed. Mono's file dialog may report a start folder that does not
         /// exist (a new dialog starts on the desktop, which a CI home lacks); that notice is
-        /// dismissed on the way.
+        /// dismissed on the way. A null path presses Cancel instead.
         /// </summary>
         public static void AnswerFile(Form1 f, string field, string path)
         {
@@ -200,8 +200,8 @@ namespace dotPicDraw.Tests
                 }
                 else if (form.Visible)
                 {
-                    var button = Get<Button>(dialog, "openSaveButton");
-                    Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                    var button = Get<Button>(dialog, path == null ? "cancelButton" : "openSaveButton");
+                    if (path != null) Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
                     button.BeginInvoke((Action)button.PerformClick);
                     answered = true;
                 }
