@@ -60,6 +60,7 @@ namespace dotPicDraw
             // Disposing the Graphics ends drawing on the bitmap, so it must come after
             // FillRectangle.
             g.Dispose();
+            hatchBrush.Dispose();
         }
 
         /// <summary>
@@ -69,8 +70,7 @@ namespace dotPicDraw
         /// <returns>HatchStyle</returns>
         private HatchStyle HatchStyleFromPatternNo(int number)
         {
-            // Number 32 has no assignment of its own, so it returns this starting value,
-            // Percent05.
+            // Every number from 0 to 40 has a case of its own; this starting value is replaced.
             HatchStyle hatchStyle = HatchStyle.Percent05;
 
             switch (number)
@@ -172,6 +172,7 @@ namespace dotPicDraw
                     hatchStyle = HatchStyle.DottedGrid;
                     break;
                 case 32:
+                    hatchStyle = HatchStyle.DottedDiamond;
                     break;
                 case 33:
                     hatchStyle = HatchStyle.Shingle;

@@ -28,6 +28,7 @@ namespace dotPicDraw
             }
             catch
             {
+                getBitmap.Dispose();
                 return;
             }
 
@@ -94,6 +95,8 @@ namespace dotPicDraw
                     drawGra.DrawImage(dotBit, orgX + 1, orgY + 1, dotW - 1, dotH - 1);
                     drawPictureBox.Image = drawBMP;
                     drawGra.Dispose();
+                    dotGra.Dispose();
+                    fBrush.Dispose();
                     dotBit.Dispose();
                     // The sheet copy goes into selectBMP, which the last line of this handler
                     // shows; drawBMP stays as drawPictureBox.Image.
@@ -127,6 +130,8 @@ namespace dotPicDraw
                     drawGra.DrawImage(dotBit, orgX + 1, orgY + 1, dotW - 1, dotH - 1);
                     drawPictureBox.Image = drawBMP;
                     drawGra.Dispose();
+                    dotGra.Dispose();
+                    bBrush.Dispose();
                     dotBit.Dispose();
                     selectBMP = new Bitmap(selectPictureBox.Image);
                     selectBMP.SetPixel((cursorPositionX - 1) * workSize_Width + dotX, (cursorPositionY - 1) * workSize_Height + dotY, bColor);
@@ -158,12 +163,12 @@ namespace dotPicDraw
                             pointCount = i;
                             endCount = true;
                             // One extra slot holds the pointer position as the last vertex. When
-                            // no row is (0,0), pointCount stays 20 and polyPoint keeps the array
-                            // it already held.
+                            // no row is (0,0), pointCount stays 20 and the array is made below.
                             polyPoint = new Point[pointCount + 1];
                         }
                     }
                 }
+                if (endCount == false) polyPoint = new Point[pointCount + 1];
                 //マウスの位置を含めた座標を出力する
                 for (int i = 0; i < pointCount; i++)
                 {
@@ -399,9 +404,9 @@ namespace dotPicDraw
                     // cornerAng scales the second radius by dent / 10, so a dent of 10 makes both
                     // radii equal to cornerHalf.
                     cornerAng = cornerHalf * dent / 10;
-                    // 360 / cornerCount is integer division done before the value becomes float. 5
-                    // corners give 72, but 7 corners give 51, not 51.43.
-                    cornerAngP = 360 / cornerCount;
+                    // The step is worked out in float, so 5 corners give 72 and 7 corners give
+                    // 51.43, and the points always cover the full turn.
+                    cornerAngP = 360f / cornerCount;
                     // Screen y grows downward, so 90 degrees points straight down from the start
                     // point. With 6 corners the step is 60 and the first outer point sits at 120
                     // degrees. The odd-count expression works out to exactly 90.
@@ -551,7 +556,7 @@ namespace dotPicDraw
                         cornerHalf = cornerH;
                     }
                     cornerAng = cornerHalf * dent / 10;
-                    cornerAngP = 360 / cornerCount;
+                    cornerAngP = 360f / cornerCount;
                     if (cornerCount % 2 == 0)
                     {
                         cornerAngA = 90 + (cornerAngP / 2);

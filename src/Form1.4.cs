@@ -141,18 +141,19 @@ namespace dotPicDraw
                         Point startP = new Point(((cursorPositionX - 1) * workSize_Width) + x,
                                                    ((cursorPositionY - 1) * workSize_Height) + y);
 
-                        // The fill is confined to the current tile's rectangle on the sheet. The
-                        // left and top edges are inclusive and the right and bottom edges are
-                        // exclusive.
+                        // The fill is confined to the part of the current tile's rectangle that
+                        // lies on the sheet. The left and top edges are inclusive and the right and
+                        // bottom edges are exclusive.
                         int left = (cursorPositionX - 1) * workSize_Width;
                         int top = (cursorPositionY - 1) * workSize_Height;
 
-                        int right = left + workSize_Width;
-                        int bottom = top + workSize_Height;
+                        int right = Math.Min(left + workSize_Width, selectBMP.Width);
+                        int bottom = Math.Min(top + workSize_Height, selectBMP.Height);
 
                         // This early exit is required. If the new colour equals the old one,
-                        // filled pixels would still match and be pushed again forever.
-                        if (imageColor == selectColor) { return; };
+                        // filled pixels would still match and be pushed again forever. ARGB values
+                        // are compared, since == also compares how a colour was named.
+                        if (imageColor.ToArgb() == selectColor.ToArgb()) { return; };
 
                         System.Collections.Generic.Stack<Point> candidateNewPixelPositions;
                         Point currentPixelPosition;
@@ -210,8 +211,8 @@ namespace dotPicDraw
                         int left = (cursorPositionX - 1) * workSize_Width;
                         int top = (cursorPositionY - 1) * workSize_Height;
 
-                        int right = left + workSize_Width;
-                        int bottom = top + workSize_Height;
+                        int right = Math.Min(left + workSize_Width, selectBMP.Width);
+                        int bottom = Math.Min(top + workSize_Height, selectBMP.Height);
 
                         // A transparent start pixel ends the click here, since nothing would
                         // change. Only alpha is compared: the pixel read back is 0,0,0,0, while
@@ -391,8 +392,8 @@ namespace dotPicDraw
                             pointListView.SelectedItems[pointListView.SelectedIndices.Count - 1].SubItems[2].Text = pp.Y.ToString();
                         }
 
-                        // Scans all 20 rows. p becomes the index of the first (0,0) row, and
-                        // polyPoint is sized to that count.
+                        // Scans all 20 rows. p becomes the index of the first (0,0) row, or 20
+                        // when there is none, and polyPoint is sized to that count.
                         for (int i = 0; i < 20; i += 1)
                         {
                             startP.X = int.Parse(pointListView.Items[i].SubItems[1].Text);
@@ -413,6 +414,7 @@ namespace dotPicDraw
                                 }
                             }
                         }
+                        if (can == false) polyPoint = new Point[p];
 
                         // Converts the tile-local vertices to sheet coordinates by adding the
                         // tile's offset.
@@ -497,8 +499,10 @@ namespace dotPicDraw
 
                             tempBMP = new Bitmap(selectPictureBox.Image);
                             Graphics g3 = Graphics.FromImage(tempBMP);
+                            // The tile is restored from its own rectangle, since rect may hold the
+                            // gradient's box by now.
                             g3.DrawImage(scrollPictureBox.Image, ((cursorPositionX - 1) * workSize_Width), ((cursorPositionY - 1) * workSize_Height),
-                                    rect, GraphicsUnit.Pixel);
+                                    new Rectangle(((cursorPositionX - 1) * workSize_Width), ((cursorPositionY - 1) * workSize_Height), workSize_Width, workSize_Height), GraphicsUnit.Pixel);
                             g3.DrawPolygon(pen, polyPoint);
 
                             selectPictureBox.Image = tempBMP;
@@ -609,8 +613,10 @@ namespace dotPicDraw
 
                             tempBMP = new Bitmap(selectPictureBox.Image);
                             Graphics g2 = Graphics.FromImage(tempBMP);
+                            // The tile is restored from its own rectangle, since rect may hold the
+                            // gradient's box by now.
                             g2.DrawImage(scrollPictureBox.Image, ((cursorPositionX - 1) * workSize_Width), ((cursorPositionY - 1) * workSize_Height),
-                                    rect, GraphicsUnit.Pixel);
+                                    new Rectangle(((cursorPositionX - 1) * workSize_Width), ((cursorPositionY - 1) * workSize_Height), workSize_Width, workSize_Height), GraphicsUnit.Pixel);
                             g2.FillPolygon(brush, polyPoint);
                             g2.DrawPolygon(pen, polyPoint);
 
@@ -1301,6 +1307,16 @@ namespace dotPicDraw
                                 }
                             }
 
+                            if (drawWidth <= 0)
+                            {
+                                drawWidth = 1;
+                            }
+
+                            if (drawHeight <= 0)
+                            {
+                                drawHeight = 1;
+                            }
+
                             if (gradetionCheckBox.Checked == true)
                             {
 
@@ -1493,9 +1509,9 @@ namespace dotPicDraw
                                 {
                                     centerDentDouble = gethaba * 0.15f;
                                 }
-                                // Integer division gives the angle step in whole degrees. For
-                                // example, 7 corners give 51 degrees rather than 51.43.
-                                centerDent = 360 / polygonCorner;
+                                // The angle step is worked out in float. For example, 7 corners
+                                // give 51.43 degrees, so the points cover the full turn.
+                                centerDent = 360f / polygonCorner;
 
                                 if (polygonCorner % 2 == 0)
                                 {
@@ -1579,6 +1595,7 @@ namespace dotPicDraw
                                 }
 
                                 g.DrawPolygon(pen, starPoint);
+                                g.Dispose();
 
                                 selectPictureBox.Image = selectBMP;
 
@@ -1748,7 +1765,7 @@ namespace dotPicDraw
                                 {
                                     centerDentDouble = gethaba * 0.15f;
                                 }
-                                centerDent = 360 / polygonCorner;
+                                centerDent = 360f / polygonCorner;
 
                                 if (polygonCorner % 2 == 0)
                                 {
@@ -1858,6 +1875,7 @@ namespace dotPicDraw
 
                                 g.FillPolygon(brush, starPoint);
                                 g.DrawPolygon(pen, starPoint);
+                                g.Dispose();
                                 selectPictureBox.Image = selectBMP;
                                 SelectToDraw();
                                 diagramStart = false;
@@ -2237,6 +2255,7 @@ namespace dotPicDraw
                         {
                             if (i == e.X)
                             {
+                                tempImageBMP.Dispose();
                                 return;
                             }
                         }
@@ -2249,6 +2268,7 @@ namespace dotPicDraw
                         {
                             if (i == e.Y)
                             {
+                                tempImageBMP.Dispose();
                                 return;
                             }
                         }

@@ -56,6 +56,7 @@ namespace dotPicDraw
 
             Graphics g = Graphics.FromImage(drawBMP);
             g.FillRectangle(transparentBrush, 0, 0, selectPictureBox.Width, selectPictureBox.Height);
+            transparentBrush.Dispose();
 
             drawPictureBox.Image = drawBMP;
             selectBMP = new Bitmap(selectPictureBox.Image);
@@ -81,6 +82,7 @@ namespace dotPicDraw
                     // Each cell is offset by 1 and drawn 1 pixel smaller, which leaves a 1-pixel
                     // gap between cells as a grid.
                     g.FillRectangle(transparentBrush, width * disp_Width + 1, height * disp_Height + 1, disp_Width - 1, disp_Height - 1);
+                    transparentBrush.Dispose();
                 }
             }
             drawPictureBox.Image = drawBMP;
@@ -105,8 +107,8 @@ namespace dotPicDraw
             if (白ToolStripMenuItem.Checked) color = Color.White;
             if (黒ToolStripMenuItem.Checked) color = Color.Black;
             selectBMP = new Bitmap(selectPictureBox.Image);
-            for (int i = startX; i < startX + workSize_Width; i++)
-                for (int j = startY; j < startY + workSize_Height; j++)
+            for (int i = startX; i < startX + workSize_Width && i < selectBMP.Width; i++)
+                for (int j = startY; j < startY + workSize_Height && j < selectBMP.Height; j++)
                     selectBMP.SetPixel(i,j, color);
             selectPictureBox.Image = selectBMP;
             SelectToDraw();
@@ -270,10 +272,10 @@ namespace dotPicDraw
             DialogResult msgRes;
             msgRes = MessageBox.Show("選択領域を本当に消去しますか？", "消去操作警告", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (msgRes == DialogResult.No) return;
-            ClearDotArea();
-            // A snapshot is recorded twice, following the same before-and-after pattern as the
-            // other edits.
+            // A snapshot is recorded before and after the change, following the same pattern as
+            // the other edits.
             UndoSet();
+            ClearDotArea();
             UndoSet();
         }
         #endregion
@@ -338,16 +340,16 @@ namespace dotPicDraw
         /// </summary>
         public Bitmap ChengeColor(int startX,int startY,int endX,int endY,Bitmap BMP, Color searchColor, Color chengeColor)
         {
-            // This replaces exact ARGB matches only, within [start, end) on both axes. The bitmap
-            // is modified in place and then returned for chaining.
-            for (int i = startX; i < endX; i++)
+            // This replaces exact ARGB matches only, within [start, end) on both axes and inside
+            // the bitmap. The bitmap is modified in place and then returned for chaining.
+            for (int i = startX; i < endX && i < BMP.Width; i++)
             {
-                for (int j = startY; j < endY; j++)
+                for (int j = startY; j < endY && j < BMP.Height; j++)
                 {
                     Color getColor = BMP.GetPixel(i, j);
-                    // Color equality also compares how the colour was named, not only its ARGB
-                    // value. Pixels read from a bitmap carry no name.
-                    if (getColor == searchColor)
+                    // ARGB values are compared, since pixels read from a bitmap carry no name. Any
+                    // fully transparent pixel matches a transparent search colour.
+                    if (getColor.ToArgb() == searchColor.ToArgb() || getColor.A == 0 && searchColor.A == 0)
                     {
                         BMP.SetPixel(i, j, chengeColor);
                     }
@@ -414,7 +416,7 @@ namespace dotPicDraw
                     {
                         getCol = Color.Transparent;
                     }
-                    selectBMP.SetPixel(i, j, getCol);
+                    if (i < selectBMP.Width && j < selectBMP.Height) selectBMP.SetPixel(i, j, getCol);
                 }
             }
             selectPictureBox.Image = selectBMP;
@@ -451,7 +453,7 @@ namespace dotPicDraw
                     {
                         getCol = Color.Transparent;
                     }
-                    selectBMP.SetPixel(i, j, getCol);
+                    if (i < selectBMP.Width && j < selectBMP.Height) selectBMP.SetPixel(i, j, getCol);
                 }
             }
             selectPictureBox.Image = selectBMP;
@@ -488,7 +490,7 @@ namespace dotPicDraw
                     {
                         getCol = Color.Transparent;
                     }
-                    selectBMP.SetPixel(j, i, getCol);
+                    if (j < selectBMP.Width && i < selectBMP.Height) selectBMP.SetPixel(j, i, getCol);
                 }
             }
             selectPictureBox.Image = selectBMP;
@@ -525,7 +527,7 @@ namespace dotPicDraw
                     {
                         getCol = Color.Transparent;
                     }
-                    selectBMP.SetPixel(i, j, getCol);
+                    if (i < selectBMP.Width && j < selectBMP.Height) selectBMP.SetPixel(i, j, getCol);
                 }
             }
             selectPictureBox.Image = selectBMP;
@@ -661,6 +663,7 @@ namespace dotPicDraw
             Rectangle rec = new Rectangle(animeX, animeY, workSize_Width, workSize_Height);
             Graphics g = Graphics.FromImage(animeBMP);
             g.DrawImage(selectPictureBox.Image, 0, 0, rec, GraphicsUnit.Pixel);
+            g.Dispose();
             animePictureBox.Image = animeBMP;
             animeX = animeX + workSize_Width;
             // Playback stops after the frame with index animePicCount - 1 and rewinds to the first
@@ -849,6 +852,7 @@ namespace dotPicDraw
                     }
 
                     selectPictureBox.Image = selectBMP;
+                    g.Dispose();
                     drawBMP = new Bitmap(dispSize, dispSize, PixelFormat.Format32bppArgb);
                     g = Graphics.FromImage(drawBMP);
                     if (白ToolStripMenuItem.Checked)
@@ -862,6 +866,7 @@ namespace dotPicDraw
                     }
                     drawPictureBox.Image = drawBMP;
                     g.Dispose();
+                    fillBrush.Dispose();
                     tileBMP = new Bitmap(16, 16, PixelFormat.Format32bppArgb);
                     patternBMP = new Bitmap(64, 64, PixelFormat.Format32bppArgb);
                     gradetionBMP = new Bitmap(64, 64, PixelFormat.Format32bppArgb);
@@ -921,9 +926,9 @@ namespace dotPicDraw
                         SelectToDraw();
                         InitializePanel();
                         CutToTile();
-                        // The opened file name is passed on to the open and save dialogs so they
-                        // start from the same file.
-                        openFileDialog.InitialDirectory = openFileDialog.FileName;
+                        // The open dialog starts in the opened file's folder next time, and the
+                        // save dialogs start from the same file.
+                        openFileDialog.InitialDirectory = Path.GetDirectoryName(openFileDialog.FileName);
                         allSaveFileDialog.FileName = openFileDialog.FileName;
                         partSaveFileDialog.FileName = openFileDialog.FileName;
                         loadBMP.Dispose();

@@ -291,7 +291,7 @@ namespace dotPicDraw
                     {
                         c = Color.Transparent; //透明色を指定する
                     }
-                    selectBMP.SetPixel(x, y, c);                                // x軸を左右反転する座標に色情報を設定
+                    if (x < selectBMP.Width && y < selectBMP.Height) selectBMP.SetPixel(x, y, c);                                // x軸を左右反転する座標に色情報を設定
                 }
             }
             selectPictureBox.Image = selectBMP; //Bitmapを描画コントロールに渡す
@@ -322,7 +322,7 @@ namespace dotPicDraw
                     {
                         c = Color.Transparent; //透明色を指定する
                     }
-                    selectBMP.SetPixel(x, y, c);                                // y軸を上下反転する座標に色情報を設定
+                    if (x < selectBMP.Width && y < selectBMP.Height) selectBMP.SetPixel(x, y, c);                                // y軸を上下反転する座標に色情報を設定
                 }
             }
             selectPictureBox.Image = selectBMP; //Bitmapを描画コントロールに渡す
@@ -350,6 +350,9 @@ namespace dotPicDraw
             Graphics g = Graphics.FromImage(selectBMP);
             g.DrawImage(backBmp, new Point[] { new Point(startX, startY + workSize_Height), new Point(startX, startY), new Point(startX + workSize_Width, startY + workSize_Height) });
             selectPictureBox.Image = selectBMP;
+            // Other tools read the snapshot from scrollPictureBox, so it shows the turned sheet
+            // and not backBmp, which is disposed below.
+            scrollPictureBox.Image = selectPictureBox.Image;
             g.Dispose();
             backBmp.Dispose();
             SelectToDraw();
@@ -374,6 +377,9 @@ namespace dotPicDraw
             Graphics g = Graphics.FromImage(selectBMP);
             g.DrawImage(backBmp, new Point[] { new Point(startX + workSize_Width, startY), new Point(startX + workSize_Width, startY + workSize_Height), new Point(startX, startY) });
             selectPictureBox.Image = selectBMP;
+            // Other tools read the snapshot from scrollPictureBox, so it shows the turned sheet
+            // and not backBmp, which is disposed below.
+            scrollPictureBox.Image = selectPictureBox.Image;
             g.Dispose();
             backBmp.Dispose();
             SelectToDraw();
@@ -403,7 +409,7 @@ namespace dotPicDraw
                     {
                         c = Color.Transparent; //透明色を指定する
                     }
-                    selectBMP.SetPixel(x_app, y, c);                                // x軸を左右反転する座標に色情報を設定
+                    if (x_app < selectBMP.Width && y < selectBMP.Height) selectBMP.SetPixel(x_app, y, c);                                // x軸を左右反転する座標に色情報を設定
                 }
             }
             selectPictureBox.Image = selectBMP; //Bitmapを描画コントロールに渡す
@@ -434,7 +440,7 @@ namespace dotPicDraw
                     {
                         c = Color.Transparent; //透明色を指定する
                     }
-                    selectBMP.SetPixel(x, y_app, c);                                // y軸を上下反転する座標に色情報を設定
+                    if (x < selectBMP.Width && y_app < selectBMP.Height) selectBMP.SetPixel(x, y_app, c);                                // y軸を上下反転する座標に色情報を設定
                 }
             }
             selectPictureBox.Image = selectBMP; //Bitmapを描画コントロールに渡す
@@ -464,9 +470,14 @@ namespace dotPicDraw
             float angle = (float)(angleToolStripComboBox.SelectedIndex + 1) * 5.0f +5;
             Bitmap rotateBmp = RotateImage(backBmp, -angle);
             Graphics g = Graphics.FromImage(selectBMP);
-            g.InterpolationMode |=InterpolationMode.HighQualityBilinear;
+            g.InterpolationMode = InterpolationMode.HighQualityBilinear;
             g.DrawImage(rotateBmp, startX, startY, workSize_Width, workSize_Height);
             selectPictureBox.Image = selectBMP;
+            // Other tools read the snapshot from scrollPictureBox, so it shows the turned sheet
+            // and not backBmp, which is disposed below.
+            scrollPictureBox.Image = selectPictureBox.Image;
+            g.Dispose();
+            rotateBmp.Dispose();
             backBmp.Dispose();
             backGraphics.Dispose() ;
             SelectToDraw();
@@ -498,6 +509,11 @@ namespace dotPicDraw
             g.InterpolationMode = InterpolationMode.HighQualityBilinear;
             g.DrawImage(rotateBmp, startX, startY, workSize_Width, workSize_Height);
             selectPictureBox.Image = selectBMP;
+            // Other tools read the snapshot from scrollPictureBox, so it shows the turned sheet
+            // and not backBmp, which is disposed below.
+            scrollPictureBox.Image = selectPictureBox.Image;
+            g.Dispose();
+            rotateBmp.Dispose();
             backBmp.Dispose();
             backGraphics.Dispose();
             SelectToDraw();
@@ -656,6 +672,12 @@ namespace dotPicDraw
             roundSelectGraphics.FillEllipse(roundBackBrush, 8, 8, 48, 48);
             roundSelectGraphics.FillEllipse(bBrush, 16, 16, 32, 32);
             roundSelectGraphics.Dispose();
+            BPen.Dispose();
+            thinPen.Dispose();
+            thickPen_A.Dispose();
+            thickPen_B.Dispose();
+            bBrush.Dispose();
+            roundBackBrush.Dispose();
             roundSelectPanel.BackgroundImage = roundBMP;        //描画した画像を背景に設定
             
         }
@@ -912,6 +934,7 @@ namespace dotPicDraw
                 }
                 if (result == DialogResult.Cancel)
                 {
+                    e.Cancel = true;
                     return;
                 }
             }

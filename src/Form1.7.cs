@@ -282,6 +282,7 @@ namespace dotPicDraw
             }
             spiralPictureBox.BackgroundImage = bmp;
             g.Dispose();
+            pen.Dispose();
 
         }
         /// <summary>
@@ -343,6 +344,7 @@ namespace dotPicDraw
             }
             spiralPictureBox.BackgroundImage = bmp;
             g.Dispose();
+            pen.Dispose();
         }
         /// <summary>
         /// Draws a hypotrochoid: a circle of radius r rolls inside a circle of radius turn, and the
@@ -394,6 +396,7 @@ namespace dotPicDraw
             } 
             spiralPictureBox.BackgroundImage = bmp;
             g.Dispose();
+            pen.Dispose();
         }
         /// <summary>
         /// Sets pointFStart to the rotated position of (x, y) about the pivot (xx, yy) without
@@ -419,6 +422,7 @@ namespace dotPicDraw
             pointFStart.X = tf;
             pointFStart.Y = (float)(y0 + (yy - y0 + cy));
             partsGr.Restore(gs);                                //保存状態に復元
+            pen.Dispose();
         }
         /// <summary>
         /// Draws from pointFStart to the rotated (x, y) and then moves pointFStart there, so
@@ -442,6 +446,7 @@ namespace dotPicDraw
             pointFStart.X = tf;
             pointFStart.Y = (float)(y0 + (yy - y0 + cy));
             partsGr.Restore(gs);                                //保存状態に復元
+            pen.Dispose();
         }
         /// <summary>
         /// Draws a cylinder wireframe: the near half of the base ellipse with a vertical edge at
@@ -514,11 +519,12 @@ namespace dotPicDraw
             polygonPictureBox.BackgroundImage = bp;
             gp.Dispose();
             gpp.Dispose();
+            bmp.Dispose();
         }
         /// <summary>
         /// Draws a cone: for the first turn each vertex draws a side from the apex (0, z) to the
-        /// base point; from the second turn onward only the base outline is drawn. Unlike the
-        /// cylinder, moveWP is not centred by subtracting 15.
+        /// base point; from the second turn onward only the base outline is drawn. As for the
+        /// cylinder, moveWP is centred by subtracting 15.
         /// </summary>
         void cornRadioButton_Click(object sender, EventArgs e)
         {
@@ -532,7 +538,7 @@ namespace dotPicDraw
             double heightP = (double)heightPNumericUpDown.Value;
             int cornerP = (int)cornerPNumericUpDown.Value;
             int sizeP = (int)sizePNumericUpDown.Value;
-            int moveWP = movePWTrackBar.Value;
+            int moveWP = movePWTrackBar.Value - 15;
             int moveHP = movePHTrackBar.Value - 25;
             rotate = (float)rotateNumericUpDown.Value * 0.01745f;
 
@@ -578,6 +584,7 @@ namespace dotPicDraw
             polygonPictureBox.BackgroundImage = bp;
             gp.Dispose();
             gpp.Dispose();
+            bmp.Dispose();
         }
         //		部分保存
         void 部分保存ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -741,8 +748,8 @@ namespace dotPicDraw
                 selectPictureBox.Refresh();
                 drawPictureBox.Refresh();
                 SelectToDraw();
-                // bmp is still the Image of selectPictureBox when it is disposed here, so that box
-                // shows a disposed bitmap from this point on.
+                // InitializeObject has put selectBMP back into selectPictureBox, so bmp is no
+                // longer shown when it is disposed here.
                 bmp.Dispose();
             }
         }
@@ -762,6 +769,7 @@ namespace dotPicDraw
                 //何が選択されたか調べる				
                 if (whiteResult == DialogResult.No)
                 {
+                    whiteBrush.Dispose();
                     return;
                 }
                 前に戻すToolStripMenuItem.Enabled = false;
@@ -809,6 +817,7 @@ namespace dotPicDraw
                 黒ToolStripMenuItem.Checked = false;
                 selectPictureBox.Refresh();
             }
+            whiteBrush.Dispose();
         }
         /// <summary>
         /// Works like the white reset but fills with black and sets the tile background to black.
@@ -824,6 +833,7 @@ namespace dotPicDraw
                 //何が選択されたか調べる				
                 if (blackResult == DialogResult.No)
                 {
+                    blackBrush.Dispose();
                     return;
                 }
                 前に戻すToolStripMenuItem.Enabled = false;
@@ -869,6 +879,7 @@ namespace dotPicDraw
                 白ToolStripMenuItem.Checked = false;
                 selectPictureBox.Refresh();
             }
+            blackBrush.Dispose();
         }
         /// <summary>
         /// Choosing text clears every tool, and the checkbox is then checked again because

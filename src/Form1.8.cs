@@ -241,6 +241,7 @@ namespace dotPicDraw
 				Rectangle animeRect = new Rectangle(animeX, animeY, workSize_Width, workSize_Height);
 				Graphics animeGraph = Graphics.FromImage(animeBMP);
 				animeGraph.DrawImage(selectPictureBox.Image, 0, 0, animeRect, GraphicsUnit.Pixel);
+				animeGraph.Dispose();
 				animePictureBox.Image = animeBMP;
 				// Each frame is copied so it stays apart from the image still shown in the preview
 				// box.
@@ -267,7 +268,9 @@ namespace dotPicDraw
 			if (dr != DialogResult.OK || fileName == null) return;
 
 			SaveAnimatedGif(fileName, bmp, delayTime, 0);
-			Bitmap bmpGif = new Bitmap(fileName);
+			// The preview reads a copy of the file's bytes, so the file stays free for the next
+			// export.
+			Bitmap bmpGif = new Bitmap(new MemoryStream(File.ReadAllBytes(fileName)));
 			gifPictureBox.Image = bmpGif;
 
 			System.Drawing.Imaging.ColorPalette plet = gifPictureBox.Image.Palette;

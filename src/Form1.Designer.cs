@@ -123,7 +123,7 @@ namespace dotPicDraw
             System.Windows.Forms.ListViewItem listViewItem50 = new System.Windows.Forms.ListViewItem("格子じま", 29);
             System.Windows.Forms.ListViewItem listViewItem51 = new System.Windows.Forms.ListViewItem("芝", 30);
             System.Windows.Forms.ListViewItem listViewItem52 = new System.Windows.Forms.ListViewItem("点線格子", 31);
-            System.Windows.Forms.ListViewItem listViewItem53 = new System.Windows.Forms.ListViewItem("5%", 32);
+            System.Windows.Forms.ListViewItem listViewItem53 = new System.Windows.Forms.ListViewItem("点線ダイヤ", 32);
             System.Windows.Forms.ListViewItem listViewItem54 = new System.Windows.Forms.ListViewItem("屋根板", 33);
             System.Windows.Forms.ListViewItem listViewItem55 = new System.Windows.Forms.ListViewItem("ラティス", 34);
             System.Windows.Forms.ListViewItem listViewItem56 = new System.Windows.Forms.ListViewItem("球", 35);

@@ -425,6 +425,9 @@ namespace dotPicDraw
 			Graphics graphics = Graphics.FromImage(tempBMP);
 			SolidBrush brush = new SolidBrush(Color.Transparent);
 			graphics.FillRectangle(brush, 0, 0, tempBMP.Width, tempBMP.Height);
+			graphics.Dispose();
+			brush.Dispose();
+			tempBMP.Dispose();
 			drawPictureBox.Image = drawBMP;
 			selectPictureBox.Image = selectBMP;
 			// Slot 0 of the shared undo array is set here and set again at the end of the
@@ -442,6 +445,7 @@ namespace dotPicDraw
 			animePictureBox.Image = animeBMP;
 			tilePictureBox.BackgroundImage = tileBMP;
 			graphics.Dispose();
+			brush.Dispose();
 
 			//OpenFileDialogの初期表示ディレクトリをマイピクチャの場所にセット
 			openFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
@@ -510,6 +514,7 @@ namespace dotPicDraw
 				// 線形グラデーションを生成
 				LinearGradientBrush brush = new LinearGradientBrush(rect, firstColor, secondColor, int.Parse(angleLabel.Text));
 				graphics.FillRectangle(brush, rect);
+				brush.Dispose();
 			}
 
 			// センターラジオボタンがチェックされているなら
@@ -539,6 +544,7 @@ namespace dotPicDraw
 				// One surround colour is applied to every point of the path edge.
 				brush.SurroundColors = new Color[] { secondColorButton.BackColor };
 				graphics.FillRectangle(brush, rect);
+				brush.Dispose();
 				path.Dispose();
 			}
 
@@ -598,6 +604,7 @@ namespace dotPicDraw
 			graphics.DrawImage(imageList14.Images[1], (selectPictureBox.Location.X - 16), (selectPictureBox.Location.Y + (cursorPositionY - 1) * workSize_Height) + ((workSize_Height - imageList14.Images[1].Height) / 2) + 1);
 			displayPanel.BackgroundImage = selectBMP;
 			graphics.Dispose();
+			penA.Dispose();
 
 			// The NumericUpDown limits must include the work size, or setting Value throws
 			// ArgumentOutOfRangeException.
@@ -677,6 +684,8 @@ namespace dotPicDraw
 
 			drawPictureBox.Image = drawBMP;
 			graphics.Dispose();
+			normalLinePen.Dispose();
+			selectLinePen.Dispose();
 
 			// Labelに反映
 			xNumericUpDown.Value = workSize_Width;

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -73,6 +74,10 @@ namespace dotPicDraw.Tests
                     Assert.True(b.GetPixel(0, 1).R > 200);
                     Assert.True(b.GetPixel(15, 1).R < 50 && b.GetPixel(15, 1).A == 255);
                 }
+                Click(f, "fillEllipseRadioButton");
+                Press(f, 2, 12);
+                Press(f, 9, 12);
+                Assert.NotEqual(0, Argb(f, 5, 12));
 
                 Tab(f, "tabPage6");
                 Click(f, "gradeChengeButton");
@@ -106,6 +111,16 @@ namespace dotPicDraw.Tests
                 Press(f, 15, 15);
                 using (var b = Sheet(f))
                     Assert.Equal(new[] { Color.Black.ToArgb(), Color.Red.ToArgb() }, Colours(b, 16));
+
+                list.Items[32].Selected = true;
+                using (var p = new Bitmap(Get<Panel>(f, "patternPanel").BackgroundImage))
+                using (var expected = new Bitmap(8, 8))
+                {
+                    using (var g = Graphics.FromImage(expected))
+                    using (var hatch = new HatchBrush(HatchStyle.DottedDiamond, Color.Red, Color.Black))
+                        g.FillRectangle(hatch, 0, 0, 8, 8);
+                    Assert.All(Enumerable.Range(0, 64), i => Assert.Equal(expected.GetPixel(i % 8, i / 8).ToArgb(), p.GetPixel(i % 8, i / 8).ToArgb()));
+                }
             });
         }
 
@@ -138,6 +153,12 @@ namespace dotPicDraw.Tests
                 Assert.Equal(Color.FromArgb(104, 100, 100).ToArgb(), Argb(f, 5, 5));
                 Assert.Equal(0, Get<NumericUpDown>(f, "colorValueUpDown").Value);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), x => x is Form2);
+
+                Click(f, "transparentButton");
+                Tab(f, "tabPage5");
+                Click(f, "colorChengButton");
+                Assert.Equal(Color.Blue.ToArgb(), Argb(f, 8, 8));
+                Assert.Equal(Color.Blue.ToArgb(), Argb(f, 4, 4));
             });
         }
 

@@ -203,6 +203,25 @@ namespace dotPicDraw.Tests
                 Assert.Equal("12", list.Items[1].SubItems[1].Text);
                 Click(f, "allResetButton");
                 Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.Equal("0", i.SubItems[2].Text));
+
+                // Twenty vertices, none at (0,0), outlined with a gradient over the whole shape.
+                Press(f, 3, 3);
+                Tab(f, "tabPage6");
+                Click(f, "gradetionCheckBox");
+                Tab(f, "tabPage2");
+                Click(f, "polyCheckBox");
+                for (int i = 0; i < 20; i++)
+                {
+                    foreach (ListViewItem item in list.Items) item.Selected = item.Index == i;
+                    Press(f, i < 10 ? 1 + i : 20 - i, i < 10 ? 2 : 12);
+                }
+                Click(f, "polyLineButton");
+                Press(f, 0, 15);
+                Assert.NotEqual(0, Argb(f, 1, 7));
+                Assert.Equal(0, Argb(f, 2, 1));
+                Click(f, "polyCheckBox");
+                Move(f, 14, 14);
+                Assert.Equal(Color.Orange.ToArgb(), Argb(f, 14, 14));
             });
         }
 
@@ -216,6 +235,14 @@ namespace dotPicDraw.Tests
                 Press(f, 3, 3);
                 Assert.Equal(256, Painted(f));
                 Assert.Equal(0, Argb(f, 16, 0));
+
+                Tab(f, "tabPage5");
+                AnswerColour(f, Color.Red);
+                Click(f, "foreColorPanel");
+                var clock = System.Diagnostics.Stopwatch.StartNew();
+                Press(f, 3, 3);
+                Assert.True(clock.ElapsedMilliseconds < 5000);
+                Assert.Equal(Red, Argb(f, 3, 3));
             });
         }
 
@@ -302,6 +329,10 @@ namespace dotPicDraw.Tests
                 var turned = (Bitmap)Get<PictureBox>(f, "spiralPictureBox").BackgroundImage;
                 Assert.Equal(preview.GetPixel(3, 5).ToArgb(), turned.GetPixel(preview.Width - 4, 5).ToArgb());
                 Click(f, "setButton");
+                Click(f, "左９０度回転ToolStripMenuItem");
+                Move(f, 1, 1);
+                Click(f, "右自由角度回転ToolStripMenuItem");
+                Move(f, 2, 2);
                 Press(f, 0, 0);
                 Assert.NotEqual(0, Painted(f));
 
@@ -329,7 +360,6 @@ namespace dotPicDraw.Tests
                 Press(f, 0, 0);
                 Assert.NotEqual(0, Painted(f));
 
-                Get<TrackBar>(f, "movePWTrackBar").Value = 0;
                 Click(f, "cornRadioButton");
                 Assert.NotEqual(0, Count((Bitmap)Get<PictureBox>(f, "polygonPictureBox").BackgroundImage));
             });

@@ -169,12 +169,17 @@ namespace dotPicDraw.Tests
         }
 
         [Fact]
-        public void ClosingTheWindowWithAnUnsavedPictureAsksAndNoSavesNothing()
+        public void ClosingTheWindowAsksStaysOpenWhenTheSaveIsCancelledAndNoSavesNothing()
         {
             Run(f =>
             {
                 Fore(f, Color.Red);
                 Press(f, 2, 3);
+                WhenShown(m => m is Form3, m => Click(Get<Button>(m, "button1")));
+                AnswerFile(f, "allSaveFileDialog", null);
+                f.Close();
+                Assert.True(f.Visible);
+
                 Form3 asked = null;
                 WhenShown(m => m is Form3, m => { asked = (Form3)m; Click(Get<Button>(m, "button2")); });
                 f.Close();

@@ -30,6 +30,48 @@ namespace dotPicDraw.Tests
         }
 
         [Fact]
+        public void ToolsOnTheLastTileOfA24DotSheetKeepToTheSheet()
+        {
+            Run(f =>
+            {
+                Click(f, "新規ToolStripMenuItem");
+                PickTile(f, 170, 170);
+                Get<ToolStripComboBox>(f, "toolStripComboBox1").SelectedIndex = 1;
+                Fore(f, Color.Red);
+                Press(f, 10, 10);
+                Click(f, "左鏡面ToolStripMenuItem");
+                Click(f, "上鏡面ToolStripMenuItem");
+                Click(f, "左右反転ToolStripMenuItem");
+                Click(f, "上下反転ToolStripMenuItem");
+                foreach (var (x, y) in new[] { (250, 250), (253, 250), (250, 253), (253, 253) })
+                    Assert.Equal(Red, Argb(f, x, y));
+
+                Click(f, "upButton");
+                Click(f, "leftButton");
+                Assert.Equal(Red, Argb(f, 249, 249));
+                Click(f, "downButton");
+                Click(f, "rightButton");
+                Assert.Equal(Red, Argb(f, 250, 250));
+
+                Tab(f, "tabPage5");
+                AnswerColour(f, Color.Red);
+                Click(f, "backColorPanel");
+                Click(f, "colorChengButton");
+                Assert.Equal(Color.White.ToArgb(), Argb(f, 250, 250));
+                Click(f, "allTranceButton");
+
+                Tab(f, "tabPage1");
+                Click(f, "paintButton");
+                Press(f, 1, 1);
+                Assert.Equal(Red, Argb(f, 255, 255));
+                AnswerMessage(DialogResult.Yes);
+                Click(f, "選択領域全消去ToolStripMenuItem");
+                Assert.Equal(0, Argb(f, 255, 255));
+                Assert.Equal(0, Argb(f, 250, 250));
+            });
+        }
+
+        [Fact]
         public void TileSizeFromTheComboAndTheNumerics()
         {
             Run(f =>
