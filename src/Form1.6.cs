@@ -343,15 +343,13 @@ namespace dotPicDraw
           
             Graphics backGraphics = Graphics.FromImage(backBmp);
             backGraphics.DrawImage(selectBMP, 0, 0,r, GraphicsUnit.Pixel);
-            scrollPictureBox.Image = backBmp;
             backGraphics.Dispose();
             ClearDotArea();
             selectBMP = new Bitmap(selectPictureBox.Image);  //選択画像Bitmapを得る
             Graphics g = Graphics.FromImage(selectBMP);
             g.DrawImage(backBmp, new Point[] { new Point(startX, startY + workSize_Height), new Point(startX, startY), new Point(startX + workSize_Width, startY + workSize_Height) });
             selectPictureBox.Image = selectBMP;
-            // Other tools read the snapshot from scrollPictureBox, so it shows the turned sheet
-            // and not backBmp, which is disposed below.
+            // Other tools read the snapshot from scrollPictureBox, so it takes the turned sheet.
             scrollPictureBox.Image = selectPictureBox.Image;
             g.Dispose();
             backBmp.Dispose();
@@ -370,15 +368,13 @@ namespace dotPicDraw
             selectBMP = new Bitmap(selectPictureBox.Image);  //選択画像Bitmapを得る
             Graphics backGraphics = Graphics.FromImage(backBmp);
             backGraphics.DrawImage(selectBMP, 0, 0, r, GraphicsUnit.Pixel);
-            scrollPictureBox.Image = backBmp;
             backGraphics.Dispose();
             ClearDotArea();
             selectBMP = new Bitmap(selectPictureBox.Image);  //選択画像Bitmapを得る
             Graphics g = Graphics.FromImage(selectBMP);
             g.DrawImage(backBmp, new Point[] { new Point(startX + workSize_Width, startY), new Point(startX + workSize_Width, startY + workSize_Height), new Point(startX, startY) });
             selectPictureBox.Image = selectBMP;
-            // Other tools read the snapshot from scrollPictureBox, so it shows the turned sheet
-            // and not backBmp, which is disposed below.
+            // Other tools read the snapshot from scrollPictureBox, so it takes the turned sheet.
             scrollPictureBox.Image = selectPictureBox.Image;
             g.Dispose();
             backBmp.Dispose();
@@ -464,7 +460,6 @@ namespace dotPicDraw
             Graphics backGraphics = Graphics.FromImage(backBmp);
             backGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
             backGraphics.DrawImage(selectBMP, 0,0,r, GraphicsUnit.Pixel);
-            scrollPictureBox.Image = backBmp;
             ClearDotArea();
             selectBMP = new Bitmap(selectPictureBox.Image);  //選択画像Bitmapを得る
             float angle = (float)(angleToolStripComboBox.SelectedIndex + 1) * 5.0f +5;
@@ -473,8 +468,7 @@ namespace dotPicDraw
             g.InterpolationMode = InterpolationMode.HighQualityBilinear;
             g.DrawImage(rotateBmp, startX, startY, workSize_Width, workSize_Height);
             selectPictureBox.Image = selectBMP;
-            // Other tools read the snapshot from scrollPictureBox, so it shows the turned sheet
-            // and not backBmp, which is disposed below.
+            // Other tools read the snapshot from scrollPictureBox, so it takes the turned sheet.
             scrollPictureBox.Image = selectPictureBox.Image;
             g.Dispose();
             rotateBmp.Dispose();
@@ -500,7 +494,6 @@ namespace dotPicDraw
             Graphics backGraphics = Graphics.FromImage(backBmp);
             backGraphics.InterpolationMode = InterpolationMode.HighQualityBilinear;
             backGraphics.DrawImage(selectBMP, 0, 0, r, GraphicsUnit.Pixel);
-            scrollPictureBox.Image = backBmp;
             ClearDotArea();
             selectBMP = new Bitmap(selectPictureBox.Image);  //選択画像Bitmapを得る
             float angle = (float)(angleToolStripComboBox.SelectedIndex +1) * 5.0f +5;
@@ -509,8 +502,7 @@ namespace dotPicDraw
             g.InterpolationMode = InterpolationMode.HighQualityBilinear;
             g.DrawImage(rotateBmp, startX, startY, workSize_Width, workSize_Height);
             selectPictureBox.Image = selectBMP;
-            // Other tools read the snapshot from scrollPictureBox, so it shows the turned sheet
-            // and not backBmp, which is disposed below.
+            // Other tools read the snapshot from scrollPictureBox, so it takes the turned sheet.
             scrollPictureBox.Image = selectPictureBox.Image;
             g.Dispose();
             rotateBmp.Dispose();
