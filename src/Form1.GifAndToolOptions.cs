@@ -236,7 +236,6 @@ namespace dotPicDraw
 			{
 				// Frames are cut tile by tile from the current anime position, left to right,
 				// wrapping to the next row at the sheet width.
-				int a = (animeX / workSize_Width) + ((animeY / workSize_Height) * (selectPictureBox.Width / workSize_Width));
 				animeBMP = new Bitmap(workSize_Width, workSize_Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
 				Rectangle animeRect = new Rectangle(animeX, animeY, workSize_Width, workSize_Height);
 				Graphics animeGraph = Graphics.FromImage(animeBMP);
@@ -581,8 +580,8 @@ namespace dotPicDraw
 				// angle度回転するように設定
 				g.RotateTransform(angle);
 				// 回転の中心座標を元に戻す
-				g.TranslateTransform(-(float)img.Width / 2f,
-				-(float)img.Height / 2f);
+				g.TranslateTransform(-img.Width / 2f,
+				-img.Height / 2f);
 				// imgを座点0, 0に描画
 				g.DrawImage(img, 0, 0);
 			}
@@ -592,7 +591,6 @@ namespace dotPicDraw
 		private void L45ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			UndoSet();
-			Color backGroundColor = Color.Transparent;
 
 			// Cursor positions are 1-based, so with cursor 3 and tile width 16 the tile starts at
 			// x = 32.
@@ -625,7 +623,6 @@ namespace dotPicDraw
 		private void R45ToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			UndoSet();
-			Color backGroundColor = Color.Transparent;
 
 			int x = (cursorPositionX - 1) * workSize_Width;
 			int y = (cursorPositionY - 1) * workSize_Height;
@@ -655,7 +652,6 @@ namespace dotPicDraw
 		{
 			UndoSet();
 			Bitmap bmp = new Bitmap(polygonPictureBox.BackgroundImage);
-			Rectangle imgrect = new Rectangle(0, 0, bmp.Width, bmp.Height);
 			selectBMP = new Bitmap(polygonPictureBox.BackgroundImage.Width, polygonPictureBox.BackgroundImage.Height);
 			Graphics graphics = Graphics.FromImage(selectBMP);
 			// The three points are where the upper-left, upper-right and lower-left corners land,
@@ -672,7 +668,6 @@ namespace dotPicDraw
 		{
 			UndoSet();
 			Bitmap bmp = new Bitmap(polygonPictureBox.BackgroundImage);
-			Rectangle imgrect = new Rectangle(0, 0, bmp.Width, bmp.Height);
 			selectBMP = new Bitmap(polygonPictureBox.BackgroundImage.Width, polygonPictureBox.BackgroundImage.Height);
 			Graphics graphics = Graphics.FromImage(selectBMP);
 			// The same corner mapping, arranged for a quarter turn clockwise.

@@ -450,7 +450,6 @@ namespace dotPicDraw
         private void 左自由角度回転ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             UndoSet();
-            Color myColor = Color.Transparent;
             int startX = (cursorPositionX - 1) * workSize_Width;
             int startY = (cursorPositionY - 1) * workSize_Height;
             Rectangle r = new Rectangle(startX, startY, workSize_Width, workSize_Height);
@@ -462,7 +461,7 @@ namespace dotPicDraw
             backGraphics.DrawImage(selectBMP, 0,0,r, GraphicsUnit.Pixel);
             ClearDotArea();
             selectBMP = new Bitmap(selectPictureBox.Image);  //選択画像Bitmapを得る
-            float angle = (float)(angleToolStripComboBox.SelectedIndex + 1) * 5.0f +5;
+            float angle = (angleToolStripComboBox.SelectedIndex + 1) * 5.0f +5;
             Bitmap rotateBmp = RotateImage(backBmp, -angle);
             Graphics g = Graphics.FromImage(selectBMP);
             g.InterpolationMode = InterpolationMode.HighQualityBilinear;
@@ -484,7 +483,6 @@ namespace dotPicDraw
         private void 右自由角度回転ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             UndoSet();
-            Color myColor = Color.Transparent;
             int startX = (cursorPositionX - 1) * workSize_Width;
             int startY = (cursorPositionY - 1) * workSize_Height;
             Rectangle r = new Rectangle(startX, startY, workSize_Width, workSize_Height);
@@ -496,7 +494,7 @@ namespace dotPicDraw
             backGraphics.DrawImage(selectBMP, 0, 0, r, GraphicsUnit.Pixel);
             ClearDotArea();
             selectBMP = new Bitmap(selectPictureBox.Image);  //選択画像Bitmapを得る
-            float angle = (float)(angleToolStripComboBox.SelectedIndex +1) * 5.0f +5;
+            float angle = (angleToolStripComboBox.SelectedIndex +1) * 5.0f +5;
             Bitmap rotateBmp = RotateImage(backBmp, angle);
             Graphics g = Graphics.FromImage(selectBMP);
             g.InterpolationMode = InterpolationMode.HighQualityBilinear;
@@ -574,7 +572,6 @@ namespace dotPicDraw
         {
             UndoSet();
             Bitmap backBmp = new Bitmap(spiralPictureBox.BackgroundImage);   //新規作成
-            Rectangle r = new Rectangle(0, 0, backBmp.Width, backBmp.Height);
              selectBMP = new Bitmap(spiralPictureBox.BackgroundImage.Width, spiralPictureBox.BackgroundImage.Height);  //選択画像Bitmapを得る
             Graphics g = Graphics.FromImage(selectBMP);
             g.DrawImage(backBmp, new Point[] {  new Point(0, backBmp.Height), new Point(0, 0), new Point(backBmp.Width, backBmp.Height) });
@@ -588,7 +585,6 @@ namespace dotPicDraw
         {
             UndoSet();
             Bitmap backBmp = new Bitmap(spiralPictureBox.BackgroundImage);   //新規作成
-            Rectangle r = new Rectangle(0, 0, backBmp.Width, backBmp.Height);
             selectBMP = new Bitmap(spiralPictureBox.BackgroundImage.Width, spiralPictureBox.BackgroundImage.Height); //選択画像Bitmapを得る
             Graphics g = Graphics.FromImage(selectBMP);
             g.DrawImage(backBmp, new Point[] { new Point(backBmp.Width, 0), new Point(backBmp.Width, backBmp.Height), new Point(0, 0) });

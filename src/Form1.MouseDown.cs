@@ -199,8 +199,6 @@ namespace dotPicDraw
                     {
                         Bitmap imageBMP = new Bitmap(drawPictureBox.Image);
                         Bitmap selectBMP = new Bitmap(selectPictureBox.Image);
-                        int w2 = drawPictureBox.Width / workSize_Width;
-                        int h2 = drawPictureBox.Height / workSize_Height;
 
 
                         Color imageColor = imageBMP.GetPixel(e.X, e.Y);
@@ -242,7 +240,7 @@ namespace dotPicDraw
                             }
                         }
 
-                        selectPictureBox.Image = (Image)selectBMP;
+                        selectPictureBox.Image = selectBMP;
                         SelectToDraw();
                         imageBMP.Dispose();
                         diagramStart = false;
@@ -491,7 +489,7 @@ namespace dotPicDraw
                                 if (overRadioButton.Checked == true)
                                 {
                                     rect = new Rectangle(drawLeft, drawTop, drawWidth, drawHeight);
-                                    Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                    Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
                                     pen = new Pen(gb);
                                 }
                             }
@@ -570,7 +568,7 @@ namespace dotPicDraw
                                 if (overRadioButton.Checked == true)
                                 {
                                     rect = new Rectangle(drawLeft, drawTop, drawWidth, drawHeight);
-                                    brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                    brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
                                     pen = new Pen(brush);
                                 }
 
@@ -641,7 +639,6 @@ namespace dotPicDraw
                     if (lineRadioButton.Checked == true)
                     {
                         /////////線/////////////////////////
-                        int angle = int.Parse(angleLabel.Text);
                         rect = new Rectangle(0, 0, workSize_Width, workSize_Height);
                         if ((diagramStart == false))
                         {
@@ -685,7 +682,7 @@ namespace dotPicDraw
                                     // Adds one to each side so the gradient also covers the end
                                     // pixels of the line.
                                     rect = new Rectangle(drawLeft, drawTop, drawWidth + 1, drawHeight + 1);
-                                    Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                    Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
 
                                     pen = new Pen(gb);
                                 }
@@ -799,7 +796,7 @@ namespace dotPicDraw
                                 if (overRadioButton.Checked == true)
                                 {
                                     rect = new Rectangle(drawLeft, drawTop, drawWidth, drawHeight);
-                                    Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                    Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
 
                                     pen = new Pen(gb);
                                 }
@@ -860,7 +857,7 @@ namespace dotPicDraw
                                     if (overRadioButton.Checked == true)
                                     {
                                         rect = new Rectangle(drawLeft, drawTop, drawWidth, drawHeight);
-                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
                                         pen = new Pen(brush);
                                     }
                                 }
@@ -915,12 +912,12 @@ namespace dotPicDraw
 
                                 if ((arc * 2) > drawWidth)
                                 {
-                                    arc = (int)(drawWidth / 2) - 1;
+                                    arc = drawWidth / 2 - 1;
                                     roundNumericUpDown.Value = arc;
                                 }
                                 else if ((arc * 2) > drawHeight)
                                 {
-                                    arc = (int)(drawHeight / 2) - 1;
+                                    arc = drawHeight / 2 - 1;
                                     roundNumericUpDown.Value = arc;
                                 }
 
@@ -1004,7 +1001,7 @@ namespace dotPicDraw
                                     if (overRadioButton.Checked == true)
                                     {
                                         rect = new Rectangle(drawLeft, drawTop, drawWidth, drawHeight);
-                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
                                     }
 
                                     if (centerRadioButton.Checked == true)
@@ -1075,12 +1072,12 @@ namespace dotPicDraw
 
                                 if ((arc * 2) > drawWidth)
                                 {
-                                    arc = (int)(drawWidth / 2) - 1;
+                                    arc = drawWidth / 2 - 1;
                                     roundNumericUpDown.Value = arc;
                                 }
                                 else if ((arc * 2) > drawHeight)
                                 {
-                                    arc = (int)(drawHeight / 2) - 1;
+                                    arc = drawHeight / 2 - 1;
                                     roundNumericUpDown.Value = arc;
                                 }
 
@@ -1118,7 +1115,7 @@ namespace dotPicDraw
                                     if (overRadioButton.Checked == true)
                                     {
                                         rect = new Rectangle(drawLeft, drawTop, drawWidth, drawHeight);
-                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
                                     }
 
                                     if (centerRadioButton.Checked == true)
@@ -1238,7 +1235,7 @@ namespace dotPicDraw
                                 if (overRadioButton.Checked == true)
                                     {
                                     rect = new Rectangle(drawLeft, drawTop, drawWidth, drawHeight);
-                                    Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                    Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
 
                                     pen = new Pen(gb);
                                 }
@@ -1323,7 +1320,7 @@ namespace dotPicDraw
                                 if (overRadioButton.Checked == true)
                                     {
                                     rect = new Rectangle(drawLeft, drawTop, drawWidth, drawHeight);
-                                    brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                    brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
 
                                     pen = new Pen(brush);
                                 }
@@ -1431,7 +1428,7 @@ namespace dotPicDraw
                                 PointF p = new PointF(diagramStartPoint.X, diagramStartPoint.Y);
                                 RectangleF strRect = new RectangleF(p, strSize);
 
-                                brush = new LinearGradientBrush(strRect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                brush = new LinearGradientBrush(strRect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
                             }
                             if (centerRadioButton.Checked == true)
                             {
@@ -1563,7 +1560,7 @@ namespace dotPicDraw
                                     if (overRadioButton.Checked == true)
                                     {
                                         rect = new Rectangle(diaW, diaH, hW, hH);
-                                        Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                        Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
 
                                         pen = new Pen(gb);
                                     }
@@ -1653,7 +1650,7 @@ namespace dotPicDraw
                                     if (overRadioButton.Checked == true)
                                     {
                                         rect = new Rectangle(diaW, diaH, hW, hH);
-                                        Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                        Brush gb = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
 
                                         pen = new Pen(gb);
                                     }
@@ -1687,8 +1684,8 @@ namespace dotPicDraw
                                 for (float poliVal = 0f; poliVal < 6.3f; poliVal += (float)(2f * Math.PI / polygonCorner))
                                 {
 
-                                    System.Single dot_x = (float)(diagramStartPoint.X + (gethaba) * (Math.Sin(poliVal)));
-                                    System.Single dot_y = (float)(diagramStartPoint.Y - (gethaba) * (Math.Cos(poliVal)));
+                                    float dot_x = (float)(diagramStartPoint.X + (gethaba) * (Math.Sin(poliVal)));
+                                    float dot_y = (float)(diagramStartPoint.Y - (gethaba) * (Math.Cos(poliVal)));
 
                                     // Vertices are clamped to the tile's edges, so a large radius
                                     // flattens the shape against the tile border.
@@ -1833,7 +1830,7 @@ namespace dotPicDraw
                                     if (overRadioButton.Checked == true)
                                     {
                                         rect = new Rectangle(diaW, diaH, hW, hH);
-                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
                                         pen = new Pen(brush);
                                     }
 
@@ -1929,8 +1926,8 @@ namespace dotPicDraw
                                 for (float poliVal = 0f; poliVal < 6.3f; poliVal += (float)(2f * Math.PI / polygonCorner))
                                 {
 
-                                    System.Single dot_x = (float)(diagramStartPoint.X + (gethaba) * (Math.Sin(poliVal)));
-                                    System.Single dot_y = (float)(diagramStartPoint.Y - (gethaba) * (Math.Cos(poliVal)));
+                                    float dot_x = (float)(diagramStartPoint.X + (gethaba) * (Math.Sin(poliVal)));
+                                    float dot_y = (float)(diagramStartPoint.Y - (gethaba) * (Math.Cos(poliVal)));
 
                                     if (dot_x < (cursorPositionX - 1) * workSize_Width)
                                     {
@@ -1961,7 +1958,7 @@ namespace dotPicDraw
                                     if (overRadioButton.Checked == true)
                                     {
                                         rect = new Rectangle(diaW - 1, diaH, hW, hH);
-                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, (float)int.Parse(angleLabel.Text));
+                                        brush = new LinearGradientBrush(rect, firstColorButton.BackColor, secondColorButton.BackColor, int.Parse(angleLabel.Text));
 
                                         pen = new Pen(brush);
                                     }
@@ -2241,7 +2238,6 @@ namespace dotPicDraw
                 if (e.Button == MouseButtons.Middle)
                 {
                     Bitmap tempImageBMP = new Bitmap(drawPictureBox.Image);
-                    Color a = Color.Transparent;
                     int w2 = drawPictureBox.Width / workSize_Width;
                     int h2 = drawPictureBox.Height / workSize_Height;
                     int cpx = 0;

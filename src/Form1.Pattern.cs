@@ -217,60 +217,60 @@ namespace dotPicDraw
         {
             // Positions form a 3x3 grid: 0 is the centre, 1 to 3 the top row, 4 and 5 the middle
             // left and right, and 6 to 8 the bottom row. Width and Height are ints, so every
-            // division truncates before the cast to float.
+            // division truncates before the conversion to float.
             PointF p = new PointF(
-                (float)(rect.Left + (rect.Width / 2)),
-                (float)(rect.Top + (rect.Height / 2)));
+                rect.Left + (rect.Width / 2),
+                rect.Top + (rect.Height / 2));
 
             // Any pos outside 0 to 8 leaves the centre point set above.
             switch (pos)
             {
                 case 0:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 2)),
-                        (float)(rect.Top + (rect.Height / 2)));
+                        rect.Left + (rect.Width / 2),
+                        rect.Top + (rect.Height / 2));
                     break;
                 case 1:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3)),
-                        (float)(rect.Top + (rect.Height / 3)));
+                        rect.Left + (rect.Width / 3),
+                        rect.Top + (rect.Height / 3));
                     break;
                 case 2:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 2)),
-                        (float)(rect.Top + (rect.Height / 3)));
+                        rect.Left + (rect.Width / 2),
+                        rect.Top + (rect.Height / 3));
                     break;
                 case 3:
                     // Division happens before multiplication, so Width 100 gives 100 / 3 = 33,
                     // then 33 * 2 = 66, not 66.67.
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3 * 2)),
-                        (float)(rect.Top + (rect.Height / 3)));
+                        rect.Left + (rect.Width / 3 * 2),
+                        rect.Top + (rect.Height / 3));
                     break;
                 case 4:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3)),
-                        (float)(rect.Top + (rect.Height / 2)));
+                        rect.Left + (rect.Width / 3),
+                        rect.Top + (rect.Height / 2));
                     break;
                 case 5:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3 * 2)),
-                        (float)(rect.Top + (rect.Height / 2)));
+                        rect.Left + (rect.Width / 3 * 2),
+                        rect.Top + (rect.Height / 2));
                     break;
                 case 6:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3)),
-                        (float)(rect.Top + (rect.Height / 3 * 2)));
+                        rect.Left + (rect.Width / 3),
+                        rect.Top + (rect.Height / 3 * 2));
                     break;
                 case 7:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 2)),
-                        (float)(rect.Top + (rect.Height / 3 * 2)));
+                        rect.Left + (rect.Width / 2),
+                        rect.Top + (rect.Height / 3 * 2));
                     break;
                 case 8:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3 * 2)),
-                        (float)(rect.Top + (rect.Height / 3 * 2)));
+                        rect.Left + (rect.Width / 3 * 2),
+                        rect.Top + (rect.Height / 3 * 2));
                     break;
             }
 
@@ -289,58 +289,58 @@ namespace dotPicDraw
             // 5/8 of the height, not at thirds. For example, Height 80 gives rows at 16, 40 and 50
             // below Top.
             PointF p = new PointF(
-                (float)(rect.Left + (rect.Width / 2)),
-                (float)(rect.Top + (rect.Height / 2)));
+                rect.Left + (rect.Width / 2),
+                rect.Top + (rect.Height / 2));
 
             // As in SelectPosToPointF, any pos outside 0 to 8 keeps the centre.
             switch (pos)
             {
                 case 0:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 2)),
-                        (float)(rect.Top + (rect.Height / 2)));
+                        rect.Left + (rect.Width / 2),
+                        rect.Top + (rect.Height / 2));
                     break;
                 case 1:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3)),
-                        (float)(rect.Top + (rect.Height / 5)));
+                        rect.Left + (rect.Width / 3),
+                        rect.Top + (rect.Height / 5));
                     break;
                 case 2:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 2)),
-                        (float)(rect.Top + (rect.Height / 5)));
+                        rect.Left + (rect.Width / 2),
+                        rect.Top + (rect.Height / 5));
                     break;
                 case 3:
                     // With a float Width, 3f * 2f gives the same result as the / 3 * 2 used in
                     // cases 5 and 8.
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3f * 2f)),
-                        (float)(rect.Top + (rect.Height / 5)));
+                        rect.Left + (rect.Width / 3f * 2f),
+                        rect.Top + (rect.Height / 5));
                     break;
                 case 4:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3)),
-                        (float)(rect.Top + (rect.Height / 2)));
+                        rect.Left + (rect.Width / 3),
+                        rect.Top + (rect.Height / 2));
                     break;
                 case 5:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3 * 2)),
-                        (float)(rect.Top + (rect.Height / 2)));
+                        rect.Left + (rect.Width / 3 * 2),
+                        rect.Top + (rect.Height / 2));
                     break;
                 case 6:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3)),
-                        (float)(rect.Top + (rect.Height / 8 * 5)));
+                        rect.Left + (rect.Width / 3),
+                        rect.Top + (rect.Height / 8 * 5));
                     break;
                 case 7:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 2)),
-                        (float)(rect.Top + (rect.Height / 8 * 5)));
+                        rect.Left + (rect.Width / 2),
+                        rect.Top + (rect.Height / 8 * 5));
                     break;
                 case 8:
                     p = new PointF(
-                        (float)(rect.Left + (rect.Width / 3 * 2)),
-                        (float)(rect.Top + (rect.Height / 8 * 5)));
+                        rect.Left + (rect.Width / 3 * 2),
+                        rect.Top + (rect.Height / 8 * 5));
                     break;
             }
 

@@ -243,14 +243,14 @@ namespace dotPicDraw
                 // This makes (r + 1) * (g + 1) * (b + 1) ChengeColor passes, each scanning the
                 // whole tile. A val of 10 already means up to 1331 passes, which is why a progress
                 // form is shown.
-                for (int i = (int)(setR + r); i >= setR; i--)
+                for (int i = setR + r; i >= setR; i--)
                 {
                     f2.stayProgressBar.Value = progItem;
                     f2.label.Text = "しばらくお待ちください";
                     f2.Refresh();
-                    for (int j = (int)(setG + g); j >= setG; j--)
+                    for (int j = setG + g; j >= setG; j--)
                     {
-                        for (int l = (int)(setB + b); l >= setB; l--)
+                        for (int l = setB + b; l >= setB; l--)
                         {
                             Color trans = Color.FromArgb(i, j, l);
                             selectPictureBox.Image = ChengeColor(startX, startY, endX, endY, selectBMP, trans, Color.Transparent);
@@ -313,14 +313,14 @@ namespace dotPicDraw
                 else b = val; int progItem = 1;
                 float progVal = 50 / (float)r;
                 int k = 0;
-                for (int i = (int)(setR + r); i >= setR; i--)
+                for (int i = setR + r; i >= setR; i--)
                 {
                     f2.stayProgressBar.Value = progItem;
                     f2.label.Text = "しばらくお待ちください";
                     f2.Refresh();
-                    for (int j = (int)(setG + g); j >= setG; j--)
+                    for (int j = setG + g; j >= setG; j--)
                     {
-                        for (int l = (int)(setB + b); l >= setB; l--)
+                        for (int l = setB + b; l >= setB; l--)
                         {
                             Color trans = Color.FromArgb(i, j, l);
                             selectPictureBox.Image = ChengeColor(startX, startY, endX, endY, selectBMP, trans, chengColorPanel.BackColor);
@@ -611,10 +611,10 @@ namespace dotPicDraw
         {
             // This keeps the numeric boxes in step with the fore colour, so any assignment to the
             // panel updates them.
-            redNumericUpDown.Value = (decimal)foreColorPanel.BackColor.R;
-            greenNumericUpDown.Value = (decimal)foreColorPanel.BackColor.G;
-            blueNumericUpDown.Value = (decimal)foreColorPanel.BackColor.B;
-            transparNumericUpDown.Value = (decimal)foreColorPanel.BackColor.A;
+            redNumericUpDown.Value = foreColorPanel.BackColor.R;
+            greenNumericUpDown.Value = foreColorPanel.BackColor.G;
+            blueNumericUpDown.Value = foreColorPanel.BackColor.B;
+            transparNumericUpDown.Value = foreColorPanel.BackColor.A;
         }
 
         #endregion
@@ -636,20 +636,17 @@ namespace dotPicDraw
         {
             // The three-argument FromArgb always gives alpha 255, so editing any channel makes the
             // fore colour opaque.
-            Color col=Color.FromArgb((int)redNumericUpDown.Value, foreColorPanel.BackColor.G, foreColorPanel.BackColor.B);
-            foreColorPanel.BackColor = col;
+            foreColorPanel.BackColor = Color.FromArgb((int)redNumericUpDown.Value, foreColorPanel.BackColor.G, foreColorPanel.BackColor.B);
         }
 
         private void GreenNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Color col = Color.FromArgb(foreColorPanel.BackColor.R, (int)greenNumericUpDown.Value, foreColorPanel.BackColor.B);
-            foreColorPanel.BackColor = col;
+            foreColorPanel.BackColor = Color.FromArgb(foreColorPanel.BackColor.R, (int)greenNumericUpDown.Value, foreColorPanel.BackColor.B);
         }
 
         private void BlueNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Color col = Color.FromArgb(foreColorPanel.BackColor.R, foreColorPanel.BackColor.G, (int)blueNumericUpDown.Value);
-            foreColorPanel.BackColor = col;
+            foreColorPanel.BackColor = Color.FromArgb(foreColorPanel.BackColor.R, foreColorPanel.BackColor.G, (int)blueNumericUpDown.Value);
         }
 
         private void Timer_Tick(object sender, EventArgs e)
@@ -688,9 +685,8 @@ namespace dotPicDraw
 
         private void AnimeButton_Click(object sender, EventArgs e)
         {
-            int sp = (int)speedNumericUpDown.Value;
             // The speed value is used directly as the timer interval in milliseconds.
-            timer.Interval = sp;
+            timer.Interval = (int)speedNumericUpDown.Value;
             timer.Start();
         }
 

@@ -319,7 +319,6 @@ namespace dotPicDraw
             double ty = pitch - 25;
             Bitmap bmp = new Bitmap(size, size);
             int w = bmp.Width;
-            int hh = bmp.Height;
             Graphics g = Graphics.FromImage(bmp);               //グラフィック
             g.SmoothingMode = SmoothingMode.None;
             Pen pen = new Pen(foreColorPanel.BackColor, 0.1f);
@@ -418,8 +417,7 @@ namespace dotPicDraw
                 cx = dx * Math.Cos(rotate) - dy * Math.Sin(rotate) - xx + x0;                                         //回転後x座標        
                 cy = dx * Math.Sin(rotate) + dy * Math.Cos(rotate) - yy + y0;                                         //回転後y座標        
             }
-            var tf = (float)(x0 + (xx - x0 + cx));
-            pointFStart.X = tf;
+            pointFStart.X = (float)(x0 + (xx - x0 + cx));
             pointFStart.Y = (float)(y0 + (yy - y0 + cy));
             partsGr.Restore(gs);                                //保存状態に復元
             pen.Dispose();
@@ -549,7 +547,6 @@ namespace dotPicDraw
             Graphics gp = Graphics.FromImage(bmp);
 
             //原点座標
-            double TL = 0;
             x0 = sizeP / 2 + moveWP;
             y0 = sizeP / 2 + moveHP;
             xx = x0; yy = y0;
@@ -659,8 +656,7 @@ namespace dotPicDraw
         /// </summary>
         void TransparNumericUpDown_ValueChanged(object sender, EventArgs e)
         {
-            Color newColor = Color.FromArgb((int)transparNumericUpDown.Value, foreColorPanel.BackColor.R, foreColorPanel.BackColor.G, foreColorPanel.BackColor.B);
-            foreColorPanel.BackColor = newColor;
+            foreColorPanel.BackColor = Color.FromArgb((int)transparNumericUpDown.Value, foreColorPanel.BackColor.R, foreColorPanel.BackColor.G, foreColorPanel.BackColor.B);
             foreColorPanel.Refresh();
         }
         void TileBackPanel_Click(object sender, System.EventArgs e)
