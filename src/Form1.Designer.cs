@@ -198,8 +198,8 @@ namespace dotPicDraw
             this.redoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.lrToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.udToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ｌ90ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ｒ90ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.l90ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.r90ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.lmToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.udToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.l45ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -364,7 +364,7 @@ namespace dotPicDraw
             this.setPButton = new System.Windows.Forms.Button();
             this.label15 = new System.Windows.Forms.Label();
             this.LRPButton = new System.Windows.Forms.Button();
-            this.UDPutton = new System.Windows.Forms.Button();
+            this.UDPButton = new System.Windows.Forms.Button();
             this.L90PButton = new System.Windows.Forms.Button();
             this.R90PButton = new System.Windows.Forms.Button();
             this.paintTabControl = new System.Windows.Forms.TabControl();
@@ -511,8 +511,8 @@ namespace dotPicDraw
             this.redoToolStripMenuItem,
             this.lrToolStripMenuItem,
             this.udToolStripMenuItem,
-            this.ｌ90ToolStripMenuItem,
-            this.ｒ90ToolStripMenuItem,
+            this.l90ToolStripMenuItem,
+            this.r90ToolStripMenuItem,
             this.lmToolStripMenuItem,
             this.udToolStripMenuItem1,
             this.l45ToolStripMenuItem,
@@ -864,17 +864,17 @@ namespace dotPicDraw
             this.udToolStripMenuItem.Text = "上下";
             this.udToolStripMenuItem.Click += new System.EventHandler(this.上下反転ToolStripMenuItem_Click);
             // 
-            // ｌ90ToolStripMenuItem
+            // l90ToolStripMenuItem
             // 
-            this.ｌ90ToolStripMenuItem.Name = "ｌ90ToolStripMenuItem";
-            this.ｌ90ToolStripMenuItem.Text = "左90°";
-            this.ｌ90ToolStripMenuItem.Click += new System.EventHandler(this.左９０度回転ToolStripMenuItem_Click);
+            this.l90ToolStripMenuItem.Name = "l90ToolStripMenuItem";
+            this.l90ToolStripMenuItem.Text = "左90°";
+            this.l90ToolStripMenuItem.Click += new System.EventHandler(this.左９０度回転ToolStripMenuItem_Click);
             // 
-            // ｒ90ToolStripMenuItem
+            // r90ToolStripMenuItem
             // 
-            this.ｒ90ToolStripMenuItem.Name = "ｒ90ToolStripMenuItem";
-            this.ｒ90ToolStripMenuItem.Text = "右90°";
-            this.ｒ90ToolStripMenuItem.Click += new System.EventHandler(this.右９０度回転ToolStripMenuItem_Click);
+            this.r90ToolStripMenuItem.Name = "r90ToolStripMenuItem";
+            this.r90ToolStripMenuItem.Text = "右90°";
+            this.r90ToolStripMenuItem.Click += new System.EventHandler(this.右９０度回転ToolStripMenuItem_Click);
             // 
             // lmToolStripMenuItem
             // 
@@ -2353,7 +2353,7 @@ namespace dotPicDraw
             this.tabPage8.Controls.Add(this.setPButton);
             this.tabPage8.Controls.Add(this.label15);
             this.tabPage8.Controls.Add(this.LRPButton);
-            this.tabPage8.Controls.Add(this.UDPutton);
+            this.tabPage8.Controls.Add(this.UDPButton);
             this.tabPage8.Controls.Add(this.L90PButton);
             this.tabPage8.Controls.Add(this.R90PButton);
             this.tabPage8.Location = new System.Drawing.Point(4, 22);
@@ -2579,15 +2579,15 @@ namespace dotPicDraw
             this.LRPButton.UseVisualStyleBackColor = true;
             this.LRPButton.Click += new System.EventHandler(this.LRPButton_Click);
             // 
-            // UDPutton
+            // UDPButton
             // 
-            this.UDPutton.Location = new System.Drawing.Point(114, 304);
-            this.UDPutton.Name = "UDPutton";
-            this.UDPutton.Size = new System.Drawing.Size(60, 26);
-            this.UDPutton.TabIndex = 23;
-            this.UDPutton.Text = "上下";
-            this.UDPutton.UseVisualStyleBackColor = true;
-            this.UDPutton.Click += new System.EventHandler(this.UDPutton_Click);
+            this.UDPButton.Location = new System.Drawing.Point(114, 304);
+            this.UDPButton.Name = "UDPButton";
+            this.UDPButton.Size = new System.Drawing.Size(60, 26);
+            this.UDPButton.TabIndex = 23;
+            this.UDPButton.Text = "上下";
+            this.UDPButton.UseVisualStyleBackColor = true;
+            this.UDPButton.Click += new System.EventHandler(this.UDPButton_Click);
             // 
             // L90PButton
             // 

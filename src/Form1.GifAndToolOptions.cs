@@ -525,7 +525,7 @@ namespace dotPicDraw
 			SelectToDraw();
 		}
 
-		private void UDPutton_Click(object sender, System.EventArgs e)
+		private void UDPButton_Click(object sender, System.EventArgs e)
 		{
 			UndoSet();
 			int a = 0;

@@ -71,8 +71,8 @@ namespace dotPicDraw
 
             float[] pat = new float[] { tip, spc, tip, spc };
 
-            Point startPoint = new Point(0, 0);
-            Point endPoint = new Point(0, 0);
+            Point maxPoint = new Point(0, 0);
+            Point minPoint = new Point(0, 0);
             Rectangle rect;
 
             前に戻すToolStripMenuItem.Enabled = true;
@@ -439,8 +439,8 @@ namespace dotPicDraw
                         selectPictureBox.Image = selectBMP;
                         g.Dispose();
                         SelectToDraw();
-                        // Finishing as an outline. The loop below finds the bounding box: endPoint
-                        // holds the minimum corner and startPoint the maximum.
+                        // Finishing as an outline. The loop below finds the bounding box, minPoint
+                        // to maxPoint.
                         if (polyLine == true)
                         {
                             Point pps = polyPoint[0];
@@ -451,37 +451,37 @@ namespace dotPicDraw
                                 #region サイズ調査
                                 if (polyPoint[i].X <= pps.X)
                                 {
-                                    endPoint.X = polyPoint[i].X;
+                                    minPoint.X = polyPoint[i].X;
                                     pps.X = polyPoint[i].X;
                                 }
 
                                 if (polyPoint[i].X >= ppe.X)
                                 {
-                                    startPoint.X = polyPoint[i].X;
+                                    maxPoint.X = polyPoint[i].X;
                                     ppe.X = polyPoint[i].X;
                                 }
 
                                 if (polyPoint[i].Y <= pps.Y)
                                 {
-                                    endPoint.Y = polyPoint[i].Y;
+                                    minPoint.Y = polyPoint[i].Y;
                                     pps.Y = polyPoint[i].Y;
                                 }
 
                                 if (polyPoint[i].Y >= ppe.Y)
                                 {
-                                    startPoint.Y = polyPoint[i].Y;
+                                    maxPoint.Y = polyPoint[i].Y;
                                     ppe.Y = polyPoint[i].Y;
                                 }
                                 #endregion
                             }
 
-                            int drawLeft = endPoint.X;
-                            int drawTop = endPoint.Y;
+                            int drawLeft = minPoint.X;
+                            int drawTop = minPoint.Y;
 
                             // The tile offsets cancel, so this is just the maximum minus the
                             // minimum. For example, vertices at X 40 and 52 give a width of 12.
-                            int drawWidth = startPoint.X - (cursorPositionX - 1) * workSize_Width - (endPoint.X - (cursorPositionX - 1) * workSize_Width);
-                            int drawHeight = startPoint.Y - (cursorPositionY - 1) * workSize_Height - (endPoint.Y - (cursorPositionY - 1) * workSize_Height);
+                            int drawWidth = maxPoint.X - (cursorPositionX - 1) * workSize_Width - (minPoint.X - (cursorPositionX - 1) * workSize_Width);
+                            int drawHeight = maxPoint.Y - (cursorPositionY - 1) * workSize_Height - (minPoint.Y - (cursorPositionY - 1) * workSize_Height);
 
                             if (gradetionCheckBox.Checked == true)
                             {
@@ -532,36 +532,36 @@ namespace dotPicDraw
                                 #region サイズ調査
                                 if (polyPoint[i].X <= pps.X)
                                 {
-                                    endPoint.X = polyPoint[i].X;
+                                    minPoint.X = polyPoint[i].X;
                                     pps.X = polyPoint[i].X;
 
                                 }
 
                                 if (polyPoint[i].X >= ppe.X)
                                 {
-                                    startPoint.X = polyPoint[i].X;
+                                    maxPoint.X = polyPoint[i].X;
                                     ppe.X = polyPoint[i].X;
                                 }
 
                                 if (polyPoint[i].Y <= pps.Y)
                                 {
-                                    endPoint.Y = polyPoint[i].Y;
+                                    minPoint.Y = polyPoint[i].Y;
                                     pps.Y = polyPoint[i].Y;
                                 }
 
                                 if (polyPoint[i].Y >= ppe.Y)
                                 {
-                                    startPoint.Y = polyPoint[i].Y;
+                                    maxPoint.Y = polyPoint[i].Y;
                                     ppe.Y = polyPoint[i].Y;
                                 }
                                 #endregion
                             }
 
-                            int drawLeft = endPoint.X;
-                            int drawTop = endPoint.Y;
+                            int drawLeft = minPoint.X;
+                            int drawTop = minPoint.Y;
 
-                            int drawWidth = startPoint.X - (cursorPositionX - 1) * workSize_Width - (endPoint.X - (cursorPositionX - 1) * workSize_Width);
-                            int drawHeight = startPoint.Y - ((cursorPositionY - 1) * workSize_Height) - (endPoint.Y - (cursorPositionY - 1) * workSize_Height);
+                            int drawWidth = maxPoint.X - (cursorPositionX - 1) * workSize_Width - (minPoint.X - (cursorPositionX - 1) * workSize_Width);
+                            int drawHeight = maxPoint.Y - ((cursorPositionY - 1) * workSize_Height) - (minPoint.Y - (cursorPositionY - 1) * workSize_Height);
 
                             if (gradetionCheckBox.Checked == true)
                             {
@@ -742,31 +742,31 @@ namespace dotPicDraw
                             {
                                 if (bezierPoint[i].X <= pps.X)
                                 {
-                                    endPoint.X = bezierPoint[i].X;
+                                    minPoint.X = bezierPoint[i].X;
                                     pps.X = bezierPoint[i].X;
                                 }
 
                                 if (bezierPoint[i].X >= ppe.X)
                                 {
-                                    startPoint.X = bezierPoint[i].X;
+                                    maxPoint.X = bezierPoint[i].X;
                                     ppe.X = bezierPoint[i].X;
                                 }
 
                                 if (bezierPoint[i].Y <= pps.Y)
                                 {
-                                    endPoint.Y = bezierPoint[i].Y;
+                                    minPoint.Y = bezierPoint[i].Y;
                                     pps.Y = bezierPoint[i].Y;
                                 }
 
                                 if (bezierPoint[i].Y >= ppe.Y)
                                 {
-                                    startPoint.Y = bezierPoint[i].Y;
+                                    maxPoint.Y = bezierPoint[i].Y;
                                     ppe.Y = bezierPoint[i].Y;
                                 }
                             }
                             #endregion
-                            int drawWidth = startPoint.X - ((cursorPositionX - 1) * workSize_Width) - (endPoint.X - ((cursorPositionX - 1) * workSize_Width));
-                            int drawHeight = startPoint.Y - ((cursorPositionY - 1) * workSize_Height) - (endPoint.Y - ((cursorPositionY - 1) * workSize_Height));
+                            int drawWidth = maxPoint.X - ((cursorPositionX - 1) * workSize_Width) - (minPoint.X - ((cursorPositionX - 1) * workSize_Width));
+                            int drawHeight = maxPoint.Y - ((cursorPositionY - 1) * workSize_Height) - (minPoint.Y - ((cursorPositionY - 1) * workSize_Height));
                             if (drawWidth <= 0)
                             {
                                 drawWidth = 1;
@@ -777,8 +777,8 @@ namespace dotPicDraw
                                 drawHeight = 1;
                             }
 
-                            int drawLeft = endPoint.X;
-                            int drawTop = endPoint.Y;
+                            int drawLeft = minPoint.X;
+                            int drawTop = minPoint.Y;
 
                             if (bezierPoint[2].X < diagramStartPoint.X)
                             {

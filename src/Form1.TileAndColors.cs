@@ -360,7 +360,7 @@ namespace dotPicDraw
         /// <summary>
         /// 消去（透過）
         /// </summary>
-        public Bitmap AllDelateColor(int startX, int startY, int endX, int endY, Bitmap BMP)
+        public Bitmap AllDeleteColor(int startX, int startY, int endX, int endY, Bitmap BMP)
         {
             // This sets every pixel in [start, end) to transparent, modifying the bitmap in place.
             for (int i = startX; i < endX; i++)

@@ -223,8 +223,8 @@ namespace dotPicDraw
 		private ToolStripMenuItem redoToolStripMenuItem;
 		private ToolStripMenuItem lrToolStripMenuItem;
 		private ToolStripMenuItem udToolStripMenuItem;
-		private ToolStripMenuItem ｌ90ToolStripMenuItem;
-		private ToolStripMenuItem ｒ90ToolStripMenuItem;
+		private ToolStripMenuItem l90ToolStripMenuItem;
+		private ToolStripMenuItem r90ToolStripMenuItem;
 		private ToolStripMenuItem lmToolStripMenuItem;
 		private ToolStripMenuItem udToolStripMenuItem1;
 		private Label label30;
@@ -345,7 +345,7 @@ namespace dotPicDraw
 		private TabPage tabPage8;
 		private Button R90PButton;
 		private Button L90PButton;
-		private Button UDPutton;
+		private Button UDPButton;
 		private Button LRPButton;
 		private TrackBar movePHTrackBar;
 		private RadioButton cornRadioButton;

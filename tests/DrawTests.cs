@@ -353,7 +353,7 @@ namespace dotPicDraw.Tests
                 Click(f, "timberRadioButton");
                 var preview = (Bitmap)Get<PictureBox>(f, "polygonPictureBox").BackgroundImage;
                 Assert.NotEqual(0, Count(preview));
-                Click(f, "UDPutton");
+                Click(f, "UDPButton");
                 var turned = (Bitmap)Get<PictureBox>(f, "polygonPictureBox").BackgroundImage;
                 Assert.Equal(preview.GetPixel(8, 3).ToArgb(), turned.GetPixel(8, preview.Height - 4).ToArgb());
                 Click(f, "setPButton");

@@ -78,7 +78,7 @@ namespace dotPicDraw.Tests
         [InlineData("左右反転ToolStripMenuItem", new[] { 15, 0, 14, 0, 13, 0, 15, 1 })]
         [InlineData("udToolStripMenuItem", new[] { 0, 15, 1, 15, 2, 15, 0, 14 })]
         [InlineData("左９０度回転ToolStripMenuItem", new[] { 0, 15, 0, 14, 0, 13, 1, 15 })]
-        [InlineData("ｒ90ToolStripMenuItem", new[] { 15, 0, 15, 1, 15, 2, 14, 0 })]
+        [InlineData("r90ToolStripMenuItem", new[] { 15, 0, 15, 1, 15, 2, 14, 0 })]
         [InlineData("左鏡面ToolStripMenuItem", new[] { 0, 0, 15, 0, 13, 0, 15, 1 })]
         [InlineData("udToolStripMenuItem1", new[] { 0, 0, 0, 15, 2, 15, 0, 14 })]
         public void TileTransformsMoveTheFigure(string item, int[] expected)
