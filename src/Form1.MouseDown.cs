@@ -408,11 +408,10 @@ namespace dotPicDraw
                                 {
                                     p = i;
                                     can = true;
-                                    polyPoint = new Point[p];
                                 }
                             }
                         }
-                        if (can == false) polyPoint = new Point[p];
+                        polyPoint = new Point[p];
 
                         // Converts the tile-local vertices to sheet coordinates by adding the
                         // tile's offset.

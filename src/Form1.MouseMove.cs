@@ -162,13 +162,12 @@ namespace dotPicDraw
                         {
                             pointCount = i;
                             endCount = true;
-                            // One extra slot holds the pointer position as the last vertex. When
-                            // no row is (0,0), pointCount stays 20 and the array is made below.
-                            polyPoint = new Point[pointCount + 1];
                         }
                     }
                 }
-                if (endCount == false) polyPoint = new Point[pointCount + 1];
+                // One extra slot holds the pointer position as the last vertex. When no row is
+                // (0,0), pointCount stays 20.
+                polyPoint = new Point[pointCount + 1];
                 //マウスの位置を含めた座標を出力する
                 for (int i = 0; i < pointCount; i++)
                 {
